@@ -1,0 +1,6 @@
+namespace WizardBaseUIComponent.Classes
+{
+    public class LastErrorCode
+    {
+    }
+}

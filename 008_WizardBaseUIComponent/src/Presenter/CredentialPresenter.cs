@@ -1,0 +1,60 @@
+using System;
+using log4net;
+using TORTEZA.ReaderManager;
+using TORTEZA.MailExaminerCommon;
+using WizardBaseUIComponent.Model;
+
+
+namespace WizardBaseUIComponent.Presenter
+{
+    internal class CredentialPresenter
+    {
+        private UserManagementReaderManager m_ObjUserMangReader = null;
+        private string CLASS_NAME = "CredentialPresenter";
+        public static readonly log4net.ILog m_objLogFile = log4net.LogManager.GetLogger("CredentialPresenter");
+        public CredentialPresenter()
+        {
+            m_ObjUserMangReader = UserManagementReaderManager.Instance;
+        }
+
+        /// <summary>
+        /// Loads the plug-in for p_readerType, then signs the user in with it. Any exception gives
+        /// false, and the ref flags keep whatever values were set before the failure.
+        /// </summary>
+        internal bool AuthenticateUserCredentials(WizardBaseUIComponent.Classes.UserManagement p_readerType, string p_strUserID, ref bool p_IsSameUSer,ref bool p_IsScopeDefined)
+        {
+            bool blnStatus = false;
+            try
+            {
+                createUserManagementInstance(p_readerType);
+                blnStatus = m_ObjUserMangReader.AuthenticateUser(p_readerType, p_strUserID, ref p_IsSameUSer,ref p_IsScopeDefined);
+            }
+            catch (System.Exception)
+            {
+
+            }
+            return blnStatus;
+        }
+
+        #region "Private Methods"
+        private void createUserManagementInstance(WizardBaseUIComponent.Classes.UserManagement p_readerType)
+        {
+            CreateUserManagementParams objUserManagementParams = null;
+            try
+            {
+                object[] objArr = new object[1];
+                objUserManagementParams = new CreateUserManagementParams();
+                objArr[0] = objUserManagementParams;
+                // The enum name is the name looked up in the encrypted settings file, so renaming
+                // an enum value breaks that lookup.
+                m_ObjUserMangReader.IntializeReader(objArr, p_readerType.ToString());
+            }
+            catch (Exception ex)
+            {
+                m_objLogFile.Error(CLASS_NAME + " -> createUserManagementInstance : " + ex.Message);
+                m_objLogFile.Error("Stack Trace : " + ex.StackTrace);
+            }
+        }
+        #endregion
+    }
+}
