@@ -5,7 +5,8 @@ namespace WizardBaseUIComponent.Model
 		OFFICE365,
 		MSG,
 		NSF,
-		PST
+		PST,
+		GDRIVE
 	}
 }
 namespace WizardBaseUIComponent.Model

@@ -291,5 +291,61 @@ namespace WizardBaseUIComponent.Model
                 return ResourceStrManager.GetString("REQUIRED_FREE_SPACE_IS_NOT_AVAILABLE", "en-US");
             }
         }
+        public static String USERMANAGEMENT_XML_NAME
+        {
+            get
+            {
+                return ResourceStrManager.GetString("USERMANAGEMENT_XML_NAME", "en-US");
+            }
+        }
+        public static String MSG_INVALID_ADMINID
+        {
+            get
+            {
+                return ResourceStrManager.GetString("MSG_INVALID_ADMINID", "en-US");
+            }
+        }
+        public static String MSG_INVALID_PASSWORD
+        {
+            get
+            {
+                return ResourceStrManager.GetString("MSG_INVALID_PASSWORD", "en-US");
+            }
+        }
+        public static String MSG_LOGIN_SCUCCESS
+        {
+            get
+            {
+                return ResourceStrManager.GetString("MSG_LOGIN_SCUCCESS", "en-US");
+            }
+        }
+        public static String MSG_LOGIN_FAILED
+        {
+            get
+            {
+                return ResourceStrManager.GetString("MSG_LOGIN_FAILED", "en-US");
+            }
+        }
+        public static String CLOUD_CREDENTIAL_REMOVE_DUPLICATEITEMS_CSV_MSG
+        {
+            get
+            {
+                return ResourceStrManager.GetString("CLOUD_CREDENTIAL_REMOVE_DUPLICATEITEMS_CSV_MSG", "en-US");
+            }
+        }
+        public static String MSG_SELECT_PROPER_CSV
+        {
+            get
+            {
+                return ResourceStrManager.GetString("MSG_SELECT_PROPER_CSV", "en-US");
+            }
+        }
+        public static String INVALID_FILETYPELIST_MSG
+        {
+            get
+            {
+                return ResourceStrManager.GetString("INVALID_FILETYPELIST_MSG", "en-US");
+            }
+        }
     }
 }

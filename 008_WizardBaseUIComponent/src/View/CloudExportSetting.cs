@@ -1,5 +1,4 @@
 using log4net;
-using ReaderManager;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -11,9 +10,6 @@ using WizardBaseUIComponent.IView;
 using WizardBaseUIComponent.Model;
 using WizardBaseUIComponent.Presenter;
 using System.IO;
-using Reader.Common;
-using Reader;
-using WriterManager;
 using SysFramework.Tools;
 
 namespace WizardBaseUIComponent.View
@@ -126,7 +122,7 @@ namespace WizardBaseUIComponent.View
                 if (m_IsLoginSucc)
                 {
                     // Requesting the ExportReport view moves the wizard on.
-                    var objView = this.m_objViewManager.GetRequestedViewObject(ViewNames.ExportReport);
+                    this.m_objViewManager.GetRequestedViewObject(ViewNames.ExportReport);
                 }
                 else
                 {
@@ -139,7 +135,7 @@ namespace WizardBaseUIComponent.View
         {
             // Previous returns to the CloudCredential view without saving any changes from this
             // step.
-            var objView = this.m_objViewManager.GetRequestedViewObject(ViewNames.CloudCredential);
+            this.m_objViewManager.GetRequestedViewObject(ViewNames.CloudCredential);
         }
 
         private void btn_browseCSV_Click(object sender, EventArgs e)

@@ -1,0 +1,7 @@
+namespace TORTEZA.SysMessagingItems
+{
+    public class AppointmentItem : GenericMessageItem
+    {
+        public ItemID Appointment_ID;
+    }
+}

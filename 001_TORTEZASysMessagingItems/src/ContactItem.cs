@@ -1,0 +1,7 @@
+namespace TORTEZA.SysMessagingItems
+{
+    public class ContactItem : GenericMessageItem
+    {
+        public ItemID Contact_ID;
+    }
+}

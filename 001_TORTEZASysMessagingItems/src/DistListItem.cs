@@ -1,0 +1,7 @@
+namespace TORTEZA.SysMessagingItems
+{
+    public class DistListItem : GenericMessageItem
+    {
+        public ItemID DistList_ID;
+    }
+}

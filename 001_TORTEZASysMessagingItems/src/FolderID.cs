@@ -1,0 +1,7 @@
+namespace TORTEZA.SysMessagingItems
+{
+    public class FolderID
+    {
+        public string m_strFolderID;
+    }
+}

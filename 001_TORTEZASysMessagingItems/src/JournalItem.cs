@@ -1,0 +1,7 @@
+namespace TORTEZA.SysMessagingItems
+{
+    public class JournalItem : GenericMessageItem
+    {
+        public ItemID Journal_ID;
+    }
+}

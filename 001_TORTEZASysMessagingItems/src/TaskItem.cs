@@ -1,0 +1,7 @@
+namespace TORTEZA.SysMessagingItems
+{
+    public class TaskItem : GenericMessageItem
+    {
+        public ItemID Task_ID;
+    }
+}

@@ -1,0 +1,6 @@
+namespace TORTEZA.MailExaminerCommon
+{
+    public class AttachFilterOptions
+    {
+    }
+}

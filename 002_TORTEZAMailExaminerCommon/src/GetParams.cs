@@ -1,0 +1,8 @@
+namespace TORTEZA.MailExaminerCommon
+{
+    public class GetParams
+    {
+        public AttachFilterOptions AttachFilter;
+        public FilterOption ObjectFilter;
+    }
+}

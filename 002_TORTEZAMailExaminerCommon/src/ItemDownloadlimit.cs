@@ -1,0 +1,7 @@
+namespace TORTEZA.MailExaminerCommon
+{
+    public class ItemDownloadlimit
+    {
+        public int Maildemolimit;
+    }
+}

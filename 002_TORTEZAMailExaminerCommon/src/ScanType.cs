@@ -1,0 +1,7 @@
+namespace TORTEZA.MailExaminerCommon
+{
+    public enum ScanType
+    {
+        MAILS_SCAN
+    }
+}

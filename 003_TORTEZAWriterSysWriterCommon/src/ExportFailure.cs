@@ -1,0 +1,4 @@
+namespace TORTEZA.Writer
+{
+    public delegate void ExportFailure(ItemInfo p_objItemInfo);
+}

@@ -1,0 +1,7 @@
+namespace TORTEZA.Writer.SysWriterCommon
+{
+    public enum Mode
+    {
+        EXPORT
+    }
+}

@@ -1,0 +1,9 @@
+namespace WizardBaseUIComponent.Classes
+{
+    public enum ViewNames
+    {
+        CloudCredential,
+        CloudExportSetting,
+        ExportReport
+    }
+}

@@ -1,0 +1,7 @@
+namespace IUserManagement
+{
+    public class User
+    {
+        public string UserEmailID { get; set; }
+    }
+}
