@@ -95,8 +95,14 @@ namespace WizardBaseUIComponent.View
         #endregion
 
         #region Private Method
+        /// <summary>
+        /// Starts a new wizard: the cloud steps and their settings are dropped, and the first step
+        /// of the reader type shows.
+        /// </summary>
         private void ShowFirstStep()
         {
+            ViewManager.ViewManagerInstance.ResetViewManager();
+            ViewDTO.ViewDTOInstance.ResetViewDTO();
             if (ReaderType == Reader.GDRIVE)
             {
                 ViewManager.ViewManagerInstance.GetRequestedViewObject(ViewNames.CloudCredential);
@@ -138,16 +144,13 @@ namespace WizardBaseUIComponent.View
 
         #region Event Handlers
         /// <summary>
-        /// Home starts a new export: the cloud steps and their settings are dropped, and the first
-        /// step shows again with its image.
+        /// Home starts a new export: the first step shows again with its image.
         /// </summary>
         private void toolStripBtnHome_Click(object sender, EventArgs e)
         {
             string METHOD_NAME = "toolStripBtnHome_Click";
             try
             {
-                ViewManager.ViewManagerInstance.ResetViewManager();
-                ViewDTO.ViewDTOInstance.ResetViewDTO();
                 ShowFirstStep();
                 if (eAddFirstStepIamge != null)
                 {
