@@ -29,6 +29,21 @@ namespace MSGToNSFConverter.Tests
             return objForm;
         }
 
+        /// <summary>
+        /// Answers a sign-in dialog with Cancel, noting its header.
+        /// </summary>
+        private static Action<Form> CancelSignIn(List<string> p_strHeaders)
+        {
+            return p_objForm =>
+            {
+                if (p_objForm is Credential)
+                {
+                    p_strHeaders.Add(((Credential)p_objForm).lbl_Header.Text);
+                    Ui.Find<Button>(p_objForm, "btn_Cancel").PerformClick();
+                }
+            };
+        }
+
         private static string Csv(params string[] p_strLines)
         {
             string strPath = Path.Combine(Ui.Folder(), "users.csv");
@@ -38,7 +53,7 @@ namespace MSGToNSFConverter.Tests
 
         private static string[] UsersCsv()
         {
-            return new[] { Common.CSVFirstColmnName + "," + Common.CSVSecColmnName, "a@example.com,a@example.org", "b@example.com,b@example.org", "a@example.com,c@example.org" };
+            return new[] { Common.CSVFirstColmnName + "," + Common.CSVSecColmnName, "a@example.com,a@example.org", "b@example.com,b@example.org", "a@example.com,c@example.org", "d@example.com," };
         }
 
         [Fact]
@@ -52,14 +67,7 @@ namespace MSGToNSFConverter.Tests
                 using (WizardMainForm objForm = OpenForGoogleDrive())
                 using (DialogDriver objDialogs = new DialogDriver())
                 {
-                    objDialogs.OnForm = p_objForm =>
-                    {
-                        if (p_objForm is Credential)
-                        {
-                            strCredentialHeaders.Add(((Credential)p_objForm).lbl_Header.Text);
-                            Ui.Find<Button>(p_objForm, "btn_Cancel").PerformClick();
-                        }
-                    };
+                    objDialogs.OnForm = CancelSignIn(strCredentialHeaders);
                     CloudCredential objView = Ui.Find<CloudCredential>(objForm, "CloudCredential");
                     DataGridView objGrid = Ui.Find<DataGridView>(objView, "dgv_InputCredentials");
                     Button btnNext = Ui.Find<Button>(objView, "btn_Next");
@@ -141,14 +149,7 @@ namespace MSGToNSFConverter.Tests
                 using (WizardMainForm objForm = OpenForGoogleDrive())
                 using (DialogDriver objDialogs = new DialogDriver())
                 {
-                    objDialogs.OnForm = p_objForm =>
-                    {
-                        if (p_objForm is Credential)
-                        {
-                            strCredentialHeaders.Add(((Credential)p_objForm).lbl_Header.Text);
-                            Ui.Find<Button>(p_objForm, "btn_Cancel").PerformClick();
-                        }
-                    };
+                    objDialogs.OnForm = CancelSignIn(strCredentialHeaders);
                     ViewManager.ViewManagerInstance.GetRequestedViewObject(ViewNames.CloudExportSetting);
                     CloudExportSetting objView = Ui.Find<CloudExportSetting>(objForm, "CloudExportSetting");
                     Button btnNext = Ui.Find<Button>(objView, "btn_Next");

@@ -24,13 +24,8 @@ namespace MSGToNSFConverter.Tests
         /// </summary>
         private MSGToNSFView Prepare(MainForm p_objForm, DialogDriver p_objDialogs)
         {
-            p_objForm.Show();
-            MSGToNSFView objView = Ui.Find<MSGToNSFView>(p_objForm, "MSGToNSFView");
-            foreach (string strPath in new[] { m_strFirst, m_strSecond })
-            {
-                p_objDialogs.Path = strPath;
-                Ui.Find<Button>(objView, "btnAdd").PerformClick();
-            }
+            MSGToNSFView objView = Ui.ShowMsgStep(p_objForm);
+            Ui.AddFolders(objView, p_objDialogs, m_strFirst, m_strSecond);
             p_objDialogs.Path = m_strDestination;
             Ui.Find<Button>(objView, "btnBrowse").PerformClick();
             return objView;

@@ -24,19 +24,13 @@ namespace MSGToNSFConverter.Tests
                 using (MainForm objForm = new MainForm("DEMO", "100"))
                 using (DialogDriver objDialogs = new DialogDriver())
                 {
-                    objForm.Show();
-                    MSGToNSFView objView = Ui.Find<MSGToNSFView>(objForm, "MSGToNSFView");
-                    Button btnAdd = Ui.Find<Button>(objView, "btnAdd");
-
-                    objDialogs.Path = strNested;
-                    btnAdd.PerformClick();
+                    MSGToNSFView objView = Ui.ShowMsgStep(objForm);
+                    Ui.AddFolders(objView, objDialogs, strNested);
                     Assert.Equal(1, objView.dataGridView1.Rows.Count);
                     Assert.Equal(strNested, objView.m_objFolderDataTable.Rows[0]["FolderPath"]);
                     Assert.True(objView.btnRemove.Enabled);
 
-                    btnAdd.PerformClick();
-                    objDialogs.Path = strNoMsg;
-                    btnAdd.PerformClick();
+                    Ui.AddFolders(objView, objDialogs, strNested, strNoMsg);
                     Assert.Equal(new[] { ResourceFile.FOLDER_ALREADY_ADDED, ResourceFile.ADD_FOLDER_HAVING_MSG_FILES }, objDialogs.Messages);
                     Assert.Equal(1, objView.dataGridView1.Rows.Count);
                     Assert.Equal(1, objView.m_objFolderDataTable.Rows.Count);
@@ -55,13 +49,8 @@ namespace MSGToNSFConverter.Tests
                 using (MainForm objForm = new MainForm("DEMO", "100"))
                 using (DialogDriver objDialogs = new DialogDriver())
                 {
-                    objForm.Show();
-                    MSGToNSFView objView = Ui.Find<MSGToNSFView>(objForm, "MSGToNSFView");
-                    Button btnAdd = Ui.Find<Button>(objView, "btnAdd");
-                    objDialogs.Path = strFirst;
-                    btnAdd.PerformClick();
-                    objDialogs.Path = strSecond;
-                    btnAdd.PerformClick();
+                    MSGToNSFView objView = Ui.ShowMsgStep(objForm);
+                    Ui.AddFolders(objView, objDialogs, strFirst, strSecond);
 
                     objView.dataGridView1.ClearSelection();
                     objView.dataGridView1.Rows[0].Selected = true;
@@ -89,13 +78,11 @@ namespace MSGToNSFConverter.Tests
                 using (MainForm objForm = new MainForm("DEMO", "100"))
                 using (DialogDriver objDialogs = new DialogDriver())
                 {
-                    objForm.Show();
-                    MSGToNSFView objView = Ui.Find<MSGToNSFView>(objForm, "MSGToNSFView");
+                    MSGToNSFView objView = Ui.ShowMsgStep(objForm);
                     Button btnExport = Ui.Find<Button>(objView, "btnExport");
 
                     btnExport.PerformClick();
-                    objDialogs.Path = strSource;
-                    Ui.Find<Button>(objView, "btnAdd").PerformClick();
+                    Ui.AddFolders(objView, objDialogs, strSource);
 
                     objView.chkBoxDateFilter.Checked = true;
                     Assert.True(objView.dtFromDate.Enabled && objView.dtToDate.Enabled);

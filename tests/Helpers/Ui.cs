@@ -1,6 +1,7 @@
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using WizardBaseUIComponent.View;
 
 namespace MSGToNSFConverter.Tests.Helpers
 {
@@ -13,6 +14,27 @@ namespace MSGToNSFConverter.Tests.Helpers
         public static T Find<T>(Control p_objRoot, string p_strName) where T : Control
         {
             return (T)p_objRoot.Controls.Find(p_strName, true)[0];
+        }
+
+        /// <summary>
+        /// Shows the main window and returns its MSG source step.
+        /// </summary>
+        public static MSGToNSFView ShowMsgStep(MainForm p_objForm)
+        {
+            p_objForm.Show();
+            return Find<MSGToNSFView>(p_objForm, "MSGToNSFView");
+        }
+
+        /// <summary>
+        /// Clicks Add once for each folder, choosing it in the folder dialog.
+        /// </summary>
+        public static void AddFolders(MSGToNSFView p_objView, DialogDriver p_objDialogs, params string[] p_strFolders)
+        {
+            foreach (string strFolder in p_strFolders)
+            {
+                p_objDialogs.Path = strFolder;
+                Find<Button>(p_objView, "btnAdd").PerformClick();
+            }
         }
 
         public static object Invoke(object p_objTarget, string p_strMethod, params object[] p_objArgs)
