@@ -38,11 +38,6 @@ namespace MSGToNSFConverter.Tests.Helpers
             m_objThread.Start();
         }
 
-        public bool Shown(string p_strText)
-        {
-            lock (Messages) return Messages.Contains(p_strText);
-        }
-
         private void Watch()
         {
             while (!m_blStop)
