@@ -48,6 +48,9 @@ namespace MSGToNSFConverter.Tests
                     int iExportImages = 0;
                     objForm.eAddExportStepImage += () => iExportImages++;
                     ExportReport objReport = objForm.m_objExportReport;
+                    // Once the report shows its finished state, the export thread may reach the
+                    // grid only through the form's thread, as Windows demands where it checks.
+                    objReport.btnClose.EnabledChanged += (s, e) => Control.CheckForIllegalCrossThreadCalls = objReport.btnClose.Enabled;
 
                     Ui.Find<Button>(objView, "btnExport").PerformClick();
                     Assert.Equal(1, iExportImages);
@@ -55,6 +58,7 @@ namespace MSGToNSFConverter.Tests
                     Assert.Equal(new[] { m_strFirst, m_strSecond }, objReport.ReportdataGridView.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FilePath"].Value));
 
                     Assert.True(UiThread.WaitUntil(() => objForm.toolStripBtnHome.Enabled));
+                    Control.CheckForIllegalCrossThreadCalls = false;
                     Assert.Equal(new[] { "Failed", "Failed" }, Statuses(objReport));
                     Assert.Equal(new[] { ResourceFile.DEMO_VERSION_LIMITATION_WARNING, ResourceFile.UNABLE_TO_EXPORT_FILES }, objDialogs.Messages);
                     Assert.True(objReport.btnClose.Enabled);

@@ -159,9 +159,9 @@ namespace MSGToNSFConverter
                     proc.StartInfo.RedirectStandardOutput = true;
                     proc.Start();
                     proc.WaitForExit();
+                    blnTrue = proc.ExitCode == 0;
                     proc.Close();
-                    blnTrue = true;
-                    m_objLogFile.Error(CLASS_NAME + "->RegisterLNCOM(): \"PrinoVexLNWriter.dll\" registered successfully.");
+                    m_objLogFile.Error(CLASS_NAME + "->RegisterLNCOM(): \"PrinoVexLNWriter.dll\" " + (blnTrue ? "registered successfully." : "could not be registered."));
 
 
                 }
@@ -198,6 +198,7 @@ namespace MSGToNSFConverter
             {
                 SplashScreen objSplashScreen = new SplashScreen();
                 objSplashScreen.Show();
+                Application.DoEvents();
                 System.Threading.Thread.Sleep(5000);// 5 seconds splash screen
                 objSplashScreen.Close();
             }

@@ -34,9 +34,8 @@ namespace WizardBaseUIComponent.Model
         #endregion
 
         /// <summary>
-        /// Loads the plug-in named by p_ReaderName and keeps it for the later calls. The return
-        /// value is never set to true, so callers can't rely on it. Failures are only logged, and
-        /// the previous plug-in stays in place.
+        /// Loads the plug-in named by p_ReaderName and keeps it for the later calls; true when one
+        /// was created. Failures are only logged, and the previous plug-in stays in place.
         /// </summary>
         internal bool IntializeReader(object[] p_ObjArr, string p_ReaderName)
         {
@@ -56,6 +55,7 @@ namespace WizardBaseUIComponent.Model
                 // directory.
                 strExecutingDllPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\" + strWriterDLLName;
                 m_UserMangObj = (IUserManagement.IUserManagement)m_ReaderManager.GetReader(strExecutingDllPath, strFactoryClassName, p_ObjArr);
+                blnSucceeded = m_UserMangObj != null;
             }
             catch (Exception ex)
             {
@@ -120,8 +120,8 @@ namespace WizardBaseUIComponent.Model
         }
 
         /// <summary>
-        /// Returns null for any reader other than Google Drive, and also when the plug-in throws,
-        /// because the exception is swallowed without logging.
+        /// Returns null for any reader other than Google Drive, and also when the plug-in throws;
+        /// the exception is logged.
         /// </summary>
         internal List<User> getUserInfoList(string p_strUserID)
         {
@@ -137,13 +137,15 @@ namespace WizardBaseUIComponent.Model
                     objGdriveUserInfoParams.SecretKey = Common.ClientSecret;
                     objGdriveUserInfoParams.UserID = p_strUserID;
                     objGdriveUserInfoParams.TokenPath = System.Windows.Forms.Application.StartupPath;
-                    // Throws when no plug-in has been loaded yet; the empty catch below turns that
-                    // into a null result.
+                    // Throws when no plug-in has been loaded yet; the catch below logs that and
+                    // gives a null result.
                     userList = m_UserMangObj.getUserInfoList(objGdriveUserInfoParams);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                m_objLogFile.Error(CLASS_NAME + "->getUserInfoList: " + ex.Message);
+                m_objLogFile.Error("Stack Trace : " + ex.StackTrace);
             }
             return userList;
         }

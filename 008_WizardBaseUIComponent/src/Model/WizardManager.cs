@@ -184,6 +184,7 @@ namespace WizardBaseUIComponent.Model
                 if (InitializeWriter() == false)
                 {
                     m_objLogFile.Error(CLASS_NAME + "->" + METHOD_NAME + ": Unable to Create writer object.");
+                    m_objReaderMgr.ReleaseReader();
                     return;
                 }
 
@@ -828,10 +829,7 @@ namespace WizardBaseUIComponent.Model
                             m_iFolderExportCount++;
                             m_lngExportedBytes = m_lngExportedBytes + objContact.Size;
                             Runtime = Convert.ToInt64(m_objStopWatch.ElapsedMilliseconds / 1000);
-                            // Every non-mail branch passes the running mail count, not its own
-                            // counter, with its column name. The contact, calendar, task and
-                            // journal counters are incremented but never sent to listeners.
-                            UpdateCount(m_iMailCnt, "Contacts", m_CurrentFilePath, Runtime);
+                            UpdateCount(m_iContactCnt, "Contacts", m_CurrentFilePath, Runtime);
                         }
                         break;
 
@@ -849,7 +847,7 @@ namespace WizardBaseUIComponent.Model
                             m_iFolderExportCount++;
                             m_lngExportedBytes = m_lngExportedBytes + objAppitem.Size;
                             Runtime = Convert.ToInt64(m_objStopWatch.ElapsedMilliseconds / 1000);
-                            UpdateCount(m_iMailCnt, "Calendars", m_CurrentFilePath, Runtime);
+                            UpdateCount(m_iCalCnt, "Calendars", m_CurrentFilePath, Runtime);
                         }
                         break;
 
@@ -867,7 +865,7 @@ namespace WizardBaseUIComponent.Model
                             m_iFolderExportCount++;
                             m_lngExportedBytes = m_lngExportedBytes + objTaskItem.Size;
                             Runtime = Convert.ToInt64(m_objStopWatch.ElapsedMilliseconds / 1000);
-                            UpdateCount(m_iMailCnt, "Tasks", m_CurrentFilePath, Runtime);
+                            UpdateCount(m_iTaskCnt, "Tasks", m_CurrentFilePath, Runtime);
                         }
                         break;
 
@@ -886,7 +884,7 @@ namespace WizardBaseUIComponent.Model
                             m_iFolderExportCount++;
                             m_lngExportedBytes = m_lngExportedBytes + objJournalItem.Size;
                             Runtime = Convert.ToInt64(m_objStopWatch.ElapsedMilliseconds / 1000);
-                            UpdateCount(m_iMailCnt, "Journals", m_CurrentFilePath, Runtime);
+                            UpdateCount(m_iJournalCnt, "Journals", m_CurrentFilePath, Runtime);
                         }
                         break;
 
@@ -905,7 +903,7 @@ namespace WizardBaseUIComponent.Model
                             m_iFolderExportCount++;
                             m_lngExportedBytes = m_lngExportedBytes + objDListItem.Size;
                             Runtime = Convert.ToInt64(m_objStopWatch.ElapsedMilliseconds / 1000);
-                            UpdateCount(m_iMailCnt, "Contacts", m_CurrentFilePath, Runtime);
+                            UpdateCount(m_iContactCnt, "Contacts", m_CurrentFilePath, Runtime);
                         }
                         break;
 

@@ -246,10 +246,10 @@ namespace WizardBaseUIComponent.Model
                             {
                                 if (!string.IsNullOrEmpty(p_Version))
                                 {
-                                    // Only the name, dll and class name attributes are checked
-                                    // above, so an element without a version attribute throws here
-                                    // and the whole lookup ends in the catch with empty outputs.
+                                    // An element without a version attribute never matches a
+                                    // given version, and the lookup goes on to the next one.
                                     if (xnRdr.Attributes[RdrWriXMlAttributes.Name].Value.ToLower() == p_WriterName.ToLower() &&
+                                        xnRdr.Attributes[RdrWriXMlAttributes.Version] != null &&
                                         xnRdr.Attributes[RdrWriXMlAttributes.Version].Value.ToLower() == p_Version.ToLower())
                                     {
                                         p_FactoryClassName = xnRdr.Attributes[RdrWriXMlAttributes.ClassName].Value;

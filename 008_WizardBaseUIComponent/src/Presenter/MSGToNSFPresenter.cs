@@ -89,7 +89,8 @@ namespace WizardBaseUIComponent.Presenter
         }
 
         /// <summary>
-        /// Returns null after showing an alert when any check fails; p_objDataTable is the view's
+        /// Returns null after showing an alert when any check fails, and null when a check throws;
+        /// p_objDataTable is the view's
         /// own folder table, not a copy, once folders exist.
         /// </summary>
         public ExportThreadParams GetExportParams(out DataTable p_objDataTable)
@@ -176,6 +177,7 @@ namespace WizardBaseUIComponent.Presenter
             {
                 m_objLogFile.Error(CLASS_NAME + " -> " + METHOD_NAME + " : " + ex.Message);
                 m_objLogFile.Error("Stack Trace : " + ex.StackTrace);
+                objThreadParams = null;
             }
 
             return objThreadParams;

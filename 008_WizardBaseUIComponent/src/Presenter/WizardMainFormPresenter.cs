@@ -64,8 +64,9 @@ namespace WizardBaseUIComponent.Presenter
 
             try
             {
-                // The handler is added again on every call, so after several exports one stop
-                // click runs the handler once per earlier call.
+                // Removed before it is added, so after several exports one stop click still runs
+                // the handler once.
+                m_objSourceView.m_objExportReport.eStopExportProcess -= new ExportReport.StopExportProcess(m_objExportReport_eStopExportProcess);
                 m_objSourceView.m_objExportReport.eStopExportProcess += new ExportReport.StopExportProcess(m_objExportReport_eStopExportProcess);
                 object[] arrTaskInfo = (object[])p_objArr;
                 if (arrTaskInfo.Length == 2)
@@ -114,7 +115,7 @@ namespace WizardBaseUIComponent.Presenter
                     // leaves its unfinished rows with whatever status they last had.
                     if (!m_objSourceView.m_ISStopExportProcess)
                     {
-                        iScanStatus = checkDataGridStatus();
+                        iScanStatus = (int)m_objSourceView.m_objExportReport.Invoke(new Func<int>(checkDataGridStatus));
                         if (iScanStatus == 0)
                         {
                             m_objSourceView.m_objExportReport.Invoke(new ShowPopupMessage(ShowPopupMsg), ResourceFile.EXPORT_COMPLETED_SUCCESSFULLY);
@@ -123,7 +124,7 @@ namespace WizardBaseUIComponent.Presenter
                         {
                             // Rows must be marked Failed before the popup is shown, so the grid
                             // already agrees with the message when the user sees it.
-                            UpdatePendingRowsToError();
+                            m_objSourceView.m_objExportReport.Invoke(new MethodInvoker(UpdatePendingRowsToError));
                             m_objSourceView.m_objExportReport.Invoke(new ShowPopupMessage(ShowPopupMsg), ResourceFile.UNABLE_TO_EXPORT_FILES);
                         }
                     }
@@ -294,6 +295,11 @@ namespace WizardBaseUIComponent.Presenter
             string METHOD_NAME = "f_objWizardMgr_eUpdateStatus";
             try
             {
+                if (m_objSourceView.m_objExportReport.InvokeRequired)
+                {
+                    m_objSourceView.m_objExportReport.BeginInvoke(new WizardManager.UpdateStatus(f_objWizardMgr_eUpdateStatus), p_strFilePath, p_strStatus, p_SizeInMB);
+                    return;
+                }
                 foreach (DataGridViewRow dr in m_objSourceView.m_objExportReport.ReportdataGridView.Rows)
                 {
 
@@ -327,6 +333,11 @@ namespace WizardBaseUIComponent.Presenter
 
             try
             {
+                if (m_objSourceView.m_objExportReport.InvokeRequired)
+                {
+                    m_objSourceView.m_objExportReport.BeginInvoke(new WizardManager.UpdateFileRecord(f_objWizardMgr_eUpdateFileRecord), p_strFilePath, p_TimeInSeconds, p_SizeInMB);
+                    return;
+                }
                 foreach (DataGridViewRow dr in m_objSourceView.m_objExportReport.ReportdataGridView.Rows)
                 {
 
@@ -351,7 +362,8 @@ namespace WizardBaseUIComponent.Presenter
 
         #region f_objWizardMgr_eUpdatePercentage
         /// <summary>
-        /// The grid updates happen directly in this handler, with no Invoke call.
+        /// Like the other progress handlers, it runs again on the form's thread when the export
+        /// thread raises it, and updates the grid there.
         /// </summary>
         private void f_objWizardMgr_eUpdatePercentage(int p_Percentage, string p_SourceFilePath, long p_TimeInSeconds)
         {
@@ -359,6 +371,11 @@ namespace WizardBaseUIComponent.Presenter
 
             try
             {
+                if (m_objSourceView.m_objExportReport.InvokeRequired)
+                {
+                    m_objSourceView.m_objExportReport.BeginInvoke(new WizardManager.UpdatePercentageDel(f_objWizardMgr_eUpdatePercentage), p_Percentage, p_SourceFilePath, p_TimeInSeconds);
+                    return;
+                }
                 foreach (DataGridViewRow dr in m_objSourceView.m_objExportReport.ReportdataGridView.Rows)
                 {
 
@@ -389,6 +406,11 @@ namespace WizardBaseUIComponent.Presenter
             string METHOD_NAME = "f_objWizardMgr_eUpdateCount";
             try
             {
+                if (m_objSourceView.m_objExportReport.InvokeRequired)
+                {
+                    m_objSourceView.m_objExportReport.BeginInvoke(new WizardManager.UpdateCountDelegate(f_objWizardMgr_eUpdateCount), p_MailCount, p_ItemColName, p_SourceFilePath, p_TimeInSeconds);
+                    return;
+                }
                 foreach (DataGridViewRow dr in m_objSourceView.m_objExportReport.ReportdataGridView.Rows)
                 {
                     if (dr.Cells["FilePath"].Value.Equals(p_SourceFilePath))

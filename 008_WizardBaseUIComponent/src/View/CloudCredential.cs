@@ -158,6 +158,7 @@ namespace WizardBaseUIComponent.View
             {
                 m_objLogFile.Error(CLASS_NAME + " -> loadCSVDataInGridView : " + ex.Message);
                 m_objLogFile.Error("Stack Trace : " + ex.StackTrace);
+                SysUtil.ShowAlert(Common.ProductName, ResourceFile.MSG_SELECT_PROPER_CSV, Choice.OK, IconType.Warning);
             }
         }
 
@@ -167,6 +168,7 @@ namespace WizardBaseUIComponent.View
         private static void showCredentialForm()
         {
             m_IsLoginSucc = false;
+            m_IsCancelLogin = false;
             Credential Credentialobj = new Credential(UserManagement.GDRIVE);
             Credentialobj.OnSuccessFullLogin -= Credentialobj_OnSuccessFullLogin;
             Credentialobj.OnSuccessFullLogin += Credentialobj_OnSuccessFullLogin;
@@ -175,6 +177,7 @@ namespace WizardBaseUIComponent.View
             Credentialobj.linkLabel1.Text = Common.GoogleDriveLinkText;
             Credentialobj.lbl_Header.Text = Common.GDriveHeaderText;
             Credentialobj.ShowDialog();
+            Credentialobj.Dispose();
         }
 
         /// <summary>
@@ -451,7 +454,7 @@ namespace WizardBaseUIComponent.View
                         bool allItemChecked = true;
                         foreach (DataGridViewRow item in dgv_InputCredentials.Rows)
                         {
-                            if (item.Cells[0].Value.Equals(false))
+                            if (!true.Equals(item.Cells[0].Value))
                             {
                                 allItemChecked = false;
                             }

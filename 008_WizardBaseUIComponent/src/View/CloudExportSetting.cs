@@ -246,9 +246,9 @@ namespace WizardBaseUIComponent.View
         private static void showCredentialForm()
         {
             m_IsLoginSucc = false;
-            // The success flag is cleared before the dialog opens, so a result from an earlier
-            // attempt cannot carry over. The cancel flag is not cleared here; only a successful
-            // sign-in clears it.
+            m_IsCancelLogin = false;
+            // Both flags are cleared before the dialog opens, so a result from an earlier attempt
+            // cannot carry over.
             WizardBaseUIComponent.View.Credential objCredential = new Credential(WizardBaseUIComponent.Classes.UserManagement.ONEDRIVE);       
             // Removing the handler before adding it means each handler is attached exactly once to
             // this form instance.
@@ -263,6 +263,7 @@ namespace WizardBaseUIComponent.View
             // ShowDialog blocks until the credential form closes. By the time btn_Next_Click reads
             // the flags, the static handlers have already run.
             objCredential.ShowDialog();
+            objCredential.Dispose();
         }
 
         /// <summary>

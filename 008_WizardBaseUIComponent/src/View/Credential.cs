@@ -220,8 +220,10 @@ namespace WizardBaseUIComponent.View
                 // header constants; if neither matches, the link does nothing.
                 if (lbl_Header.Text.Equals(Common.GDriveHeaderText))
                 {
-                    scopes obj_scopes = new scopes();
-                    obj_scopes.ShowDialog();
+                    using (scopes obj_scopes = new scopes())
+                    {
+                        obj_scopes.ShowDialog();
+                    }
                 }
                 else if (lbl_Header.Text.Equals(Common.OneDriveHeaderText))
                 {
