@@ -8,11 +8,6 @@ namespace GDrive.Reader
 {
     partial class FileMetadataEngine
     {
-        #region Variables and Types
-        private string ClassName;
-        internal bool m_IsAdminAccount;
-        #endregion
-
         #region PRIVATE METHODS
         /// <summary>
         /// Inlining is disabled so this method keeps its own stack frame, which the logged

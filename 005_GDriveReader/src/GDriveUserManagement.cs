@@ -46,6 +46,7 @@ namespace GDrive.Reader
                 Scopes.Add(DriveService.Scope.DriveMetadata);
                 Scopes.Add(DriveService.Scope.DriveAppdata);
                 Scopes.Add(DriveService.Scope.DriveFile);
+                Scopes.Add(DirectoryService.Scope.AdminDirectoryUser);
                 // MachineKeySet puts the private key in the machine key store rather than the user
                 // profile. A wrong password or bad key bytes throws here and the method returns
                 // null.
@@ -229,7 +230,7 @@ namespace GDrive.Reader
                     // The token can belong to a different account than the one requested, because
                     // consent was given in the browser. In that case the cached token is thrown
                     // away so the next attempt signs in again.
-                    if(p_Emailid != test2.About.Get().Execute().User.EmailAddress)
+                    if (!string.Equals(p_Emailid, test2.About.Get().Execute().User.EmailAddress, StringComparison.OrdinalIgnoreCase))
                     {
                         p_isSocpes = true; // Target user Have authtenticated 
                         p_IsSameUser = false;
@@ -311,6 +312,13 @@ namespace GDrive.Reader
                 request.Domain = p_strDomainName;
                 Users users = request.Execute();
                 System.Collections.Generic.IList<Google.Apis.Admin.Directory.directory_v1.Data.User> result_users = users.UsersValue;
+                // A large domain comes in pages; the next page is asked for while a token is given.
+                while (!string.IsNullOrEmpty(users.NextPageToken))
+                {
+                    request.PageToken = users.NextPageToken;
+                    users = request.Execute();
+                    result_users = result_users.Concat(users.UsersValue).ToList();
+                }
                 // UsersValue is null when the domain has no users. Select then throws, and the
                 // catch returns null.
                 List<string> objUserEmailsList = result_users.Select(item => item.PrimaryEmail).ToList();
@@ -342,8 +350,7 @@ namespace GDrive.Reader
             try
             {
                 // A parameter object that is not GDriveUserInfoParams becomes null here. The next
-                // line throws, and the empty catch makes the method return null without logging
-                // anything.
+                // line throws, and the catch logs it and returns null.
                 objUserListParams = p_objUserInfoParams as GDriveUserInfoParams;
                 string TokenPath = objUserListParams.TokenPath;
                 string UserID = objUserListParams.UserID;
@@ -354,6 +361,7 @@ namespace GDrive.Reader
             }
             catch(Exception ex)
             {
+                CommonClass.ObjLogger.LogError(CLASS_NAME, "getUserInfoList", ex);
             }
             return objUserInfoList;
         }
@@ -427,6 +435,7 @@ namespace GDrive.Reader
             }
             catch (System.Exception ex)
             {
+                CommonClass.ObjLogger.LogError(CLASS_NAME, "GetauthToken", ex);
             }
             return gCrd;
         }

@@ -346,13 +346,14 @@ namespace GDrive.Reader
                DirectoryService gdataservice = new DirectoryService(new BaseClientService.Initializer { HttpClientInitializer = credential, ApplicationName = "" });
                try
                {
-                   // Any failure, including a network or permission error, is treated as "user
-                   // does not exist".
+                   // Any failure, including a network or permission error, is logged and treated
+                   // as "user does not exist".
                    gdataservice.Users.Get(p_userid).Execute();
                    ISUser = true;
                }
-               catch (Exception)
+               catch (Exception exUser)
                {
+                   CommonClass.ObjLogger.LogError(ClassName, "CheckUserExist", exUser);
                    ISUser = false;
                }
            }
@@ -435,10 +436,9 @@ namespace GDrive.Reader
            catch (Exception e)
            {
                CommonClass.ObjLogger.LogError(ClassName, "InternetConnectionCheck", e);
-               // CheckInternet can block for about 30 seconds (three 10-second sleeps), and its
-               // result is ignored, so this method still returns false after any failed lookup.
-               CheckInternet();
-               return false;
+               // CheckInternet tries again for about 30 seconds (three 10-second sleeps); its result
+               // is this method's.
+               return CheckInternet();
            }
        }
    }

@@ -168,6 +168,7 @@ namespace OneDrive_Writer
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://login.microsoftonline.com/common/oauth2/v2.0/token");
                 request.Timeout = 1000000;
                 request.Method = "POST";
+                request.ContentType = "application/x-www-form-urlencoded";
 
                 // Write the code to post
                 string postData = "client_id=" + System.Web.HttpUtility.UrlEncode(clientId) + "&";

@@ -193,6 +193,7 @@ namespace OneDrive_Writer
         {
             this.m_IsStopProcess = false;
             this.m_LastErrorCode = OAuthConstants.LastErrorCode.Other;
+            this.manualResetEvent.Reset();
             Thread t = new Thread(dequeueDocChunks);
             t.Start();
             return this.m_IsStopProcess;
@@ -201,7 +202,6 @@ namespace OneDrive_Writer
         bool ImailBoxWriter2.StopMailboxWriter()
         {
             this.m_IsStopProcess = true;
-            this.manualResetEvent.Reset();
             this.manualResetEvent.WaitOne();
             this.m_LastErrorCode = OAuthConstants.LastErrorCode.DownloadingStopExplicitly;
 
@@ -215,17 +215,19 @@ namespace OneDrive_Writer
             try
             {
                 BinaryFormatter b = new BinaryFormatter();
-                FileStream s = System.IO.File.Open(p_DeserializePath, FileMode.Open);
+                using (FileStream s = System.IO.File.Open(p_DeserializePath, FileMode.Open))
+                {
+                    this.WriterID = (Guid)b.Deserialize(s);
 
-                this.WriterID = (Guid)b.Deserialize(s);
+                    m_DicfolderIDList = (ConcurrentDictionary<string, String>)b.Deserialize(s);
+                    m_FileNSessionList = (ConcurrentDictionary<string, UploadSession>)b.Deserialize(s);
 
-                m_DicfolderIDList = (ConcurrentDictionary<string, String>)b.Deserialize(s);
-                m_FileNSessionList = (ConcurrentDictionary<string, UploadSession>)b.Deserialize(s);
+                    docChunkDatalist = (ConcurrentDictionary<string, BlockingCollection<DocumentChunk>>)b.Deserialize(s);
 
-                docChunkDatalist = (ConcurrentDictionary<string, BlockingCollection<DocumentChunk>>)b.Deserialize(s);
-
-                m_dicUserMapping = (Dictionary<string, string>)b.Deserialize(s);
-                m_dicPermissionMapping = (Dictionary<string, string>)b.Deserialize(s);
+                    m_dicUserMapping = (Dictionary<string, string>)b.Deserialize(s);
+                    m_dicPermissionMapping = (Dictionary<string, string>)b.Deserialize(s);
+                }
+                isSuccess = true;
             }
             catch (Exception e)
             {
@@ -241,15 +243,17 @@ namespace OneDrive_Writer
             try
             {
                 BinaryFormatter b = new BinaryFormatter();
-                FileStream s = System.IO.File.Open(p_SerialziePath, FileMode.OpenOrCreate);
+                using (FileStream s = System.IO.File.Open(p_SerialziePath, FileMode.OpenOrCreate))
+                {
+                    b.Serialize(s, this.WriterID);
 
-                b.Serialize(s, this.WriterID);
-
-                b.Serialize(s, m_DicfolderIDList);
-                b.Serialize(s, m_FileNSessionList);
-                b.Serialize(s, docChunkDatalist);
-                b.Serialize(s, m_dicUserMapping);
-                b.Serialize(s, m_dicPermissionMapping);
+                    b.Serialize(s, m_DicfolderIDList);
+                    b.Serialize(s, m_FileNSessionList);
+                    b.Serialize(s, docChunkDatalist);
+                    b.Serialize(s, m_dicUserMapping);
+                    b.Serialize(s, m_dicPermissionMapping);
+                }
+                isSuccess = true;
             }
             catch (Exception e)
             {
@@ -454,7 +458,10 @@ namespace OneDrive_Writer
             catch (Exception)
             {
             }
-            await uploadSessionRequest.DeleteAsync();
+            if (uploadSessionRequest != null)
+            {
+                await uploadSessionRequest.DeleteAsync();
+            }
         }
         private bool uploadDocChunk(DocumentChunk objDocumentChunk)
         {
@@ -589,7 +596,7 @@ namespace OneDrive_Writer
                         isSuccess = System.Threading.Tasks.Task.Run(async () =>
                         {
                             return await UploadItem(p_objFolder, createparamsInstance.objGenericMsgItem);
-                        }).Result;
+                        }).Result && isSuccess;
                     }                    
                 }
             }
@@ -732,6 +739,7 @@ namespace OneDrive_Writer
             }
             catch (Exception e)
             {
+                isSuccess = false;
                 if (CheckServiceException(e))
                 {
                     isSuccess = System.Threading.Tasks.Task.Run(async () =>
@@ -747,7 +755,6 @@ namespace OneDrive_Writer
                     }
                 }
                 LogClass.Instance.m_ExceptionLogger.LogError(CLASS_NAME, "UploadItem", e);                
-                isSuccess = false;
             }
             return isSuccess;
         }
@@ -975,7 +982,7 @@ namespace OneDrive_Writer
             }
             return isSuccess;
         }
-        public async void GetAuthenticatedGraphClient(CreateMailboxWriterParams p_objCreateParam)
+        public void GetAuthenticatedGraphClient(CreateMailboxWriterParams p_objCreateParam)
         {
             try
             {

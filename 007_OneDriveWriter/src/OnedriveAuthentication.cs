@@ -63,7 +63,7 @@ namespace OneDrive_Writer
                 // exchange is rejected.
                 strContent += "redirect_uri=" + HttpUtility.UrlEncode("https://login.microsoftonline.com/common/oauth2/nativeclient") + "&";
                 strContent += "code=" + HttpUtility.UrlEncode(StrCode) + "&";
-                strContent += "openid%20offline_access%20https%3A%2F%2Fgraph.microsoft.com%files.readwrite.all%20https%3A%2F%2Fgraph.microsoft.com%user.readwrite&";
+                strContent += "scope=openid%20offline_access%20https%3A%2F%2Fgraph.microsoft.com%2Ffiles.readwrite.all%20https%3A%2F%2Fgraph.microsoft.com%2FUser.ReadWrite&";
                 strContent += "grant_type=" + HttpUtility.UrlEncode("authorization_code");
                 UTF8Encoding objUtf8 = new UTF8Encoding();
                 byte[] contentInBytes = objUtf8.GetBytes(strContent);
@@ -79,12 +79,10 @@ namespace OneDrive_Writer
                 {                    
                     //Storing the Access token in a String
                     string responseContent = reader.ReadToEnd();
-                    // Throws if the response has no access_token, and the exception escapes the
-                    // event handler with the form still open.
-                    string strAccessToken = Newtonsoft.Json.Linq.JObject.Parse(responseContent)["access_token"].ToString();
-                    // A refresh_token is returned only when offline access was granted; without
-                    // one this line throws.
-                    string strRefreshToken = Newtonsoft.Json.Linq.JObject.Parse(responseContent)["refresh_token"].ToString();
+                    // A token missing from the response is handed on as null.
+                    string strAccessToken = (string)Newtonsoft.Json.Linq.JObject.Parse(responseContent)["access_token"];
+                    // A refresh_token is returned only when offline access was granted.
+                    string strRefreshToken = (string)Newtonsoft.Json.Linq.JObject.Parse(responseContent)["refresh_token"];
 
                     // The window closes even when nobody subscribed, and the tokens are then
                     // discarded.
