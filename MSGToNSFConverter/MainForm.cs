@@ -67,7 +67,7 @@ namespace MSGToNSFConverter
                 SetProductTitle();
 
                 this.eAddExportStepImage += new MainForm.AddExportStepImage(MainForm_eAddExportStepImage);
-                this.eAddFirstStepIamge += new MainForm.AddExportStepImage(MainForm_eAddFirstStepIamge);
+                this.eAddFirstStepImage += new MainForm.AddExportStepImage(MainForm_eAddFirstStepImage);
 
             }
             catch (Exception e)
@@ -75,7 +75,7 @@ namespace MSGToNSFConverter
             }
         }
 
-        void MainForm_eAddFirstStepIamge()
+        void MainForm_eAddFirstStepImage()
         {
             try
             {
@@ -84,7 +84,7 @@ namespace MSGToNSFConverter
             }
             catch (Exception ex)
             {
-                m_objLogFile.Error(CLASS_NAME + " -> " + "MainForm_eAddFirstStepIamge" + " : " + ex.Message);
+                m_objLogFile.Error(CLASS_NAME + " -> " + "MainForm_eAddFirstStepImage" + " : " + ex.Message);
                 m_objLogFile.Error("Stack Trace : " + ex.StackTrace);
             }
         }

@@ -53,7 +53,7 @@ namespace MSGToNSFConverter.Tests
 
         private static string[] UsersCsv()
         {
-            return new[] { Common.CSVFirstColmnName + "," + Common.CSVSecColmnName, "a@example.com,a@example.org", "b@example.com,b@example.org", "a@example.com,c@example.org", "d@example.com," };
+            return new[] { Common.CSVFirstColumnName + "," + Common.CSVSecondColumnName, "a@example.com,a@example.org", "b@example.com,b@example.org", "a@example.com,c@example.org", "d@example.com," };
         }
 
         [Fact]

@@ -151,7 +151,7 @@ namespace MSGToNSFConverter.Tests
                     Assert.False(objForm.toolStripBtnHome.Enabled);
                     Assert.True(UiThread.WaitUntil(() => objForm.toolStripBtnHome.Enabled));
                     int iFirstImages = 0;
-                    objForm.eAddFirstStepIamge += () => iFirstImages++;
+                    objForm.eAddFirstStepImage += () => iFirstImages++;
                     objForm.toolStripBtnHome.PerformClick();
                     Assert.Equal(1, iFirstImages);
                     Assert.Equal(0, Ui.Find<MSGToNSFView>(objForm, "MSGToNSFView").m_objFolderDataTable.Rows.Count);

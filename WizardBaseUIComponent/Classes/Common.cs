@@ -24,8 +24,8 @@ namespace WizardBaseUIComponent.Classes
         /// <summary>
         /// The header a user-list CSV must have, exactly: these two names, comma separated.
         /// </summary>
-        public static string CSVFirstColmnName = "SourceUser";
-        public static string CSVSecColmnName = "DestinationUser";
+        public static string CSVFirstColumnName = "SourceUser";
+        public static string CSVSecondColumnName = "DestinationUser";
 
         public static string GoogleDriveLinkText = "Add admin scopes";
         public static string GDriveHeaderText = "Google Drive Credential ";

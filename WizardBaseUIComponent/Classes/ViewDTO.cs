@@ -31,7 +31,7 @@ namespace WizardBaseUIComponent.Classes
             internal Dictionary<string,string> PermissionMapping;
         }
         
-        internal CloudCredentialDTO m_objCloudCredentialDTODTO;
+        internal CloudCredentialDTO m_objCloudCredentialDTO;
         internal CloudExportSettingDTO m_objCloudExportSettingDTO;
         /// <summary>
         /// Created once when the class is first used, and ResetViewDTO runs inside the private
@@ -48,7 +48,7 @@ namespace WizardBaseUIComponent.Classes
         /// </summary>
         internal void ResetViewDTO()
         {
-            m_objCloudCredentialDTODTO = new CloudCredentialDTO();
+            m_objCloudCredentialDTO = new CloudCredentialDTO();
             m_objCloudExportSettingDTO = new CloudExportSettingDTO();
 
         }

@@ -22,12 +22,12 @@ namespace WizardBaseUIComponent.Model
         #region "singleton object"
         public static UserManagementReaderManager Instance
         {
-            get { return m_objUserManagemntInstance; }
+            get { return m_objUserManagementInstance; }
         }
         #endregion
 
         #region "Constructor and Destructor"
-        private static readonly UserManagementReaderManager m_objUserManagemntInstance = new UserManagementReaderManager();
+        private static readonly UserManagementReaderManager m_objUserManagementInstance = new UserManagementReaderManager();
         private UserManagementReaderManager()
         {
         }
@@ -37,24 +37,24 @@ namespace WizardBaseUIComponent.Model
         /// Loads the plug-in named by p_ReaderName and keeps it for the later calls; true when one
         /// was created. Failures are only logged, and the previous plug-in stays in place.
         /// </summary>
-        internal bool IntializeReader(object[] p_ObjArr, string p_ReaderName)
+        internal bool InitializeReader(object[] p_ObjArr, string p_ReaderName)
         {
-            string FUNCTION_NAME = "IntializeReader";
+            string FUNCTION_NAME = "InitializeReader";
             string strExecutingDllPath = "";
             string strFactoryClassName = "";
-            string strWriterDLLName = "";
+            string strDllName = "";
             bool blnSucceeded = false;
-            TORTEZA.ReaderManager.ReaderManager m_ReaderManager = null;
+            TORTEZA.ReaderManager.ReaderManager objReaderManager = null;
             try
             {
-                m_ReaderManager = new TORTEZA.ReaderManager.ReaderManager();
+                objReaderManager = new TORTEZA.ReaderManager.ReaderManager();
                 // If the reader name is not found, both outputs stay empty and the path below
                 // points at the folder itself, so GetReader gets no file name.
-                GetClassNameFromReaderXMLFile(p_ReaderName, out strFactoryClassName, out strWriterDLLName);
+                GetClassNameFromReaderXMLFile(p_ReaderName, out strFactoryClassName, out strDllName);
                 // The plug-in DLL is looked up next to this assembly, not in the current working
                 // directory.
-                strExecutingDllPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\" + strWriterDLLName;
-                m_UserMangObj = (IUserManagement.IUserManagement)m_ReaderManager.GetReader(strExecutingDllPath, strFactoryClassName, p_ObjArr);
+                strExecutingDllPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\" + strDllName;
+                m_UserMangObj = (IUserManagement.IUserManagement)objReaderManager.GetReader(strExecutingDllPath, strFactoryClassName, p_ObjArr);
                 blnSucceeded = m_UserMangObj != null;
             }
             catch (Exception ex)
@@ -77,20 +77,20 @@ namespace WizardBaseUIComponent.Model
             p_FactoryClassName = "";
             p_DllName = "";
             FileProtection objFileProtection = null;
-            XmlDocument m_XMLDocumnet = null;
+            XmlDocument objXMLDocument = null;
             try
             {
-                string ExecutingAssemblyPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\XML\\" + ResourceFile.USERMANAGEMENT_XML_NAME;
-                if (File.Exists(ExecutingAssemblyPath))
+                string strXmlFilePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\XML\\" + ResourceFile.USERMANAGEMENT_XML_NAME;
+                if (File.Exists(strXmlFilePath))
                 {
                  
                     objFileProtection = new FileProtection();
-                    string xmlFile = objFileProtection.DecryptXMLFile(ExecutingAssemblyPath);
-                    if (!String.IsNullOrEmpty(xmlFile))
+                    string strDecryptedXml = objFileProtection.DecryptXMLFile(strXmlFilePath);
+                    if (!String.IsNullOrEmpty(strDecryptedXml))
                     {
-                        m_XMLDocumnet = new XmlDocument();
-                        m_XMLDocumnet.LoadXml(xmlFile);
-                        XmlNodeList NameNodeList = m_XMLDocumnet.GetElementsByTagName(ResourceFile.READER_XML_TAG_NAME);
+                        objXMLDocument = new XmlDocument();
+                        objXMLDocument.LoadXml(strDecryptedXml);
+                        XmlNodeList NameNodeList = objXMLDocument.GetElementsByTagName(ResourceFile.READER_XML_TAG_NAME);
                         foreach (XmlNode objfactoryNode in NameNodeList)
                         {
                             // Entries missing the name, DLL or class-name attribute are skipped

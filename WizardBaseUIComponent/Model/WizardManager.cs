@@ -159,7 +159,7 @@ namespace WizardBaseUIComponent.Model
         public void StartMigration(object p_objParams)
         {
             string METHOD_NAME = "StartMigration";
-            float lngFileSize = 0;
+            float fltFileSize = 0;
 
             try
             {
@@ -214,12 +214,11 @@ namespace WizardBaseUIComponent.Model
                 // here.
                 if (m_IsPause == false)
                 {
-                    lngFileSize = GetFileSize(m_CurrentFilePath);
-                    long timeru = m_objStopWatch.ElapsedMilliseconds;
+                    fltFileSize = GetFileSize(m_CurrentFilePath);
                     // Integer division truncates to whole seconds, so 1,999 ms reports as 1.
-                    long Runtime = Convert.ToInt64(timeru / 1000);
+                    long Runtime = m_objStopWatch.ElapsedMilliseconds / 1000;
                     m_objStopWatch.Stop();
-                    updateFinalProgressbar(m_CurrentFilePath, Runtime, lngFileSize);
+                    updateFinalProgressbar(m_CurrentFilePath, Runtime, fltFileSize);
                     m_objReaderMgr.ReleaseReader();
                     m_objWriterMgr.ReleaseWriter();
                 }
@@ -348,7 +347,7 @@ namespace WizardBaseUIComponent.Model
                 
                 objReaderParam[0] = objParam;
 
-                if (m_objReaderMgr.IntializeReader(objReaderParam, m_ReaderType.ToString()))
+                if (m_objReaderMgr.InitializeReader(objReaderParam, m_ReaderType.ToString()))
                 {
                     isInitializeReader = true;
                 }
@@ -637,32 +636,32 @@ namespace WizardBaseUIComponent.Model
 
         /// <summary>
         /// Returns the exported total, not the size of the file at the given path: the argument is
-        /// never read, and the value comes only from m_lngExportedBytes. Despite the local names,
-        /// the result is in megabytes, matching the SizeInMB delegate parameters.
+        /// never read, and the value comes only from m_lngExportedBytes. The result is in
+        /// megabytes, matching the SizeInMB delegate parameters.
         /// </summary>
         private float GetFileSize(string p_strFilePath)
         {
             string METHOD_NAME = "GetFileSize";
-            long sizeInBytes = 1024 * 1024;
-            long SizeInMb = 0;
-            float SizeInKb = 0;
-            float SizeInGb = 0;
+            long BytesPerMb = 1024 * 1024;
+            long WholeMb = 0;
+            float RemainingKb = 0;
+            float SizeInMb = 0;
             try
             {
                 // Whole megabytes and leftover whole kilobytes are worked out separately, so
                 // anything under 1 KB is dropped. For example, 5,767,168 bytes gives 5 MB plus 512
                 // KB, which comes out as 5.5.
-                SizeInMb = m_lngExportedBytes / sizeInBytes;
-                SizeInKb = (m_lngExportedBytes % sizeInBytes) / 1024;
+                WholeMb = m_lngExportedBytes / BytesPerMb;
+                RemainingKb = (m_lngExportedBytes % BytesPerMb) / 1024;
                 // Totals of 1 MB or more are rounded to 2 decimals. Smaller totals keep 4 decimals
                 // so they do not show as zero: 512 KB gives 0.5, and 1 KB gives 0.001.
-                if (SizeInMb != 0)
+                if (WholeMb != 0)
                 {
-                    SizeInGb = (float)Math.Round((SizeInMb + ((float)SizeInKb / (float)1024)),2);
+                    SizeInMb = (float)Math.Round((WholeMb + (RemainingKb / 1024)),2);
                 }
                 else
                 {
-                    SizeInGb = (float)Math.Round((SizeInMb + ((float)SizeInKb / (float)1024)),4);
+                    SizeInMb = (float)Math.Round((WholeMb + (RemainingKb / 1024)),4);
                 }
 
                 
@@ -673,7 +672,7 @@ namespace WizardBaseUIComponent.Model
                 m_objLogFile.Error("Stack Trace: " + ecp.StackTrace);
             }
 
-            return SizeInGb;
+            return SizeInMb;
         }
 
         #endregion
@@ -739,17 +738,16 @@ namespace WizardBaseUIComponent.Model
             }
         }
 
-        private void m_objReaderMgr_eveUpdatePercentage(int p_iPercentatge)
+        private void m_objReaderMgr_eveUpdatePercentage(int p_iPercentage)
         {
             string METHOD_NAME = "m_objReaderMgr_eveUpdatePercentage";
 
             try
             {
-                long timeru = m_objStopWatch.ElapsedMilliseconds;
-                long Runtime = Convert.ToInt64(timeru / 1000);
+                long Runtime = m_objStopWatch.ElapsedMilliseconds / 1000;
                 if (this.eUpdatePercentage != null)
                 {
-                    this.eUpdatePercentage(p_iPercentatge, m_CurrentFilePath, Runtime);
+                    this.eUpdatePercentage(p_iPercentage, m_CurrentFilePath, Runtime);
                 }
             }
             catch (Exception ecp)
@@ -802,7 +800,7 @@ namespace WizardBaseUIComponent.Model
                             m_iMailCnt = m_iMailCnt + 1;
                             m_iFolderExportCount++;
                             m_lngExportedBytes = m_lngExportedBytes + objMail.Size;
-                            Runtime = Convert.ToInt64(m_objStopWatch.ElapsedMilliseconds / 1000);
+                            Runtime = m_objStopWatch.ElapsedMilliseconds / 1000;
                             UpdateCount(m_iMailCnt, "Mails", m_CurrentFilePath, Runtime);
 
                             // The temporary EML file is deleted only after a successful write.
@@ -828,7 +826,7 @@ namespace WizardBaseUIComponent.Model
                             m_iContactCnt = m_iContactCnt + 1;
                             m_iFolderExportCount++;
                             m_lngExportedBytes = m_lngExportedBytes + objContact.Size;
-                            Runtime = Convert.ToInt64(m_objStopWatch.ElapsedMilliseconds / 1000);
+                            Runtime = m_objStopWatch.ElapsedMilliseconds / 1000;
                             UpdateCount(m_iContactCnt, "Contacts", m_CurrentFilePath, Runtime);
                         }
                         break;
@@ -846,7 +844,7 @@ namespace WizardBaseUIComponent.Model
                             m_iCalCnt = m_iCalCnt + 1;
                             m_iFolderExportCount++;
                             m_lngExportedBytes = m_lngExportedBytes + objAppitem.Size;
-                            Runtime = Convert.ToInt64(m_objStopWatch.ElapsedMilliseconds / 1000);
+                            Runtime = m_objStopWatch.ElapsedMilliseconds / 1000;
                             UpdateCount(m_iCalCnt, "Calendars", m_CurrentFilePath, Runtime);
                         }
                         break;
@@ -864,7 +862,7 @@ namespace WizardBaseUIComponent.Model
                             m_iTaskCnt = m_iTaskCnt + 1;
                             m_iFolderExportCount++;
                             m_lngExportedBytes = m_lngExportedBytes + objTaskItem.Size;
-                            Runtime = Convert.ToInt64(m_objStopWatch.ElapsedMilliseconds / 1000);
+                            Runtime = m_objStopWatch.ElapsedMilliseconds / 1000;
                             UpdateCount(m_iTaskCnt, "Tasks", m_CurrentFilePath, Runtime);
                         }
                         break;
@@ -883,7 +881,7 @@ namespace WizardBaseUIComponent.Model
                             m_iJournalCnt = m_iJournalCnt + 1;
                             m_iFolderExportCount++;
                             m_lngExportedBytes = m_lngExportedBytes + objJournalItem.Size;
-                            Runtime = Convert.ToInt64(m_objStopWatch.ElapsedMilliseconds / 1000);
+                            Runtime = m_objStopWatch.ElapsedMilliseconds / 1000;
                             UpdateCount(m_iJournalCnt, "Journals", m_CurrentFilePath, Runtime);
                         }
                         break;
@@ -902,7 +900,7 @@ namespace WizardBaseUIComponent.Model
                             m_iContactCnt = m_iContactCnt + 1;
                             m_iFolderExportCount++;
                             m_lngExportedBytes = m_lngExportedBytes + objDListItem.Size;
-                            Runtime = Convert.ToInt64(m_objStopWatch.ElapsedMilliseconds / 1000);
+                            Runtime = m_objStopWatch.ElapsedMilliseconds / 1000;
                             UpdateCount(m_iContactCnt, "Contacts", m_CurrentFilePath, Runtime);
                         }
                         break;
@@ -928,7 +926,7 @@ namespace WizardBaseUIComponent.Model
         public void StopReader()
         {
             string METHOD_NAME = "StopReader";
-            float lngFileSize = 0;
+            float fltFileSize = 0;
             try
             {
 
@@ -938,8 +936,8 @@ namespace WizardBaseUIComponent.Model
                     m_IsPause=true;
                     if (eUpdateStatus != null)
                     {
-                        lngFileSize = GetFileSize(m_CurrentFilePath);
-                        eUpdateStatus(m_CurrentFilePath, ResourceFile.STOPPED, lngFileSize);
+                        fltFileSize = GetFileSize(m_CurrentFilePath);
+                        eUpdateStatus(m_CurrentFilePath, ResourceFile.STOPPED, fltFileSize);
                     }
 
                 }
@@ -1024,7 +1022,7 @@ namespace WizardBaseUIComponent.Model
         {
             string METHOD_NAME = "m_objReaderMgr_eveFolderCompletion";
 
-            FolderID ojbFolderID = null;
+            FolderID objFolderID = null;
             Folder objFolder = null;
             ClsFolderCompletion objFoldComp = p_obj as ClsFolderCompletion;
 
@@ -1032,11 +1030,11 @@ namespace WizardBaseUIComponent.Model
             {
                 // Because of the "as" cast, a payload that is not a ClsFolderCompletion is null
                 // here and throws. The exception is caught and logged, and no row is written.
-                ojbFolderID = (FolderID)objFoldComp.m_objFolderID;
+                objFolderID = (FolderID)objFoldComp.m_objFolderID;
 
-                if (m_objFolderDictionary.ContainsKey(ojbFolderID.m_strFolderID))
+                if (m_objFolderDictionary.ContainsKey(objFolderID.m_strFolderID))
                 {
-                    objFolder = m_objFolderDictionary[ojbFolderID.m_strFolderID];
+                    objFolder = m_objFolderDictionary[objFolderID.m_strFolderID];
                 }
 
                 // If the folder ID is not in the dictionary, objFolder is null and this throws, so

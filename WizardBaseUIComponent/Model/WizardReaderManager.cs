@@ -19,7 +19,7 @@ namespace WizardBaseUIComponent.Model
         public delegate void FolderCompletion(object p_obj);
         public delegate void ItemFound(object p_obj);
         public delegate void FolderFound(object p_obj);
-        public delegate void UpdatePercentage(int p_iPercentatge);
+        public delegate void UpdatePercentage(int p_iPercentage);
         public event ItemFound eveItemFound;
         public event FolderFound eveFolderFound;
         public event UpdatePercentage eveUpdatePercentage;
@@ -41,23 +41,23 @@ namespace WizardBaseUIComponent.Model
         string m_SerializeFilePath = null;
         #endregion
 
-        #region Action: Intialize,GetClassNameFromReaderXMLFile
+        #region Action: Initialize,GetClassNameFromReaderXMLFile
         /// <summary>
         /// Loads the reader named by p_ReaderName and hooks its events. Returns false when the name
         /// is not found, the plugin cannot be created, or any step throws; the exception is logged,
         /// never passed on. The previous reader field is overwritten even when loading fails.
         /// </summary>
-        internal bool IntializeReader(object[] p_ObjArr,string p_ReaderName)
+        internal bool InitializeReader(object[] p_ObjArr,string p_ReaderName)
         {
-            string MethodName = "IntializeReader";
+            string MethodName = "InitializeReader";
             string p_dllpath = "";
             string p_classname = "";
             string p_dllName = "";
             bool blnSuccess = false;
-            ReaderManager rd2 = null;
+            ReaderManager objReaderManager = null;
             try
             {
-                rd2 = new ReaderManager();
+                objReaderManager = new ReaderManager();
 
                 // When no entry matches, both out values stay empty, so the path points at the
                 // bare directory and GetReader is expected to fail or return null. That gives a
@@ -69,7 +69,7 @@ namespace WizardBaseUIComponent.Model
 
                 // The cast throws InvalidCastException if the created object does not implement
                 // IReader2. The catch below turns that into a false return.
-                m_Reader2Obj = (IReader2)(rd2.GetReader(p_dllpath, p_classname, p_ObjArr));
+                m_Reader2Obj = (IReader2)(objReaderManager.GetReader(p_dllpath, p_classname, p_ObjArr));
                 if (m_Reader2Obj != null)
                 {
                     RegisterReaderEvents(m_Reader2Obj);
@@ -102,16 +102,16 @@ namespace WizardBaseUIComponent.Model
                 if (File.Exists(p_ReaderXmlFilePath) == true)
                 {
                     objFileProtection = new FileProtection();
-                    string strdecriptedxml = objFileProtection.DecryptXMLFile(p_ReaderXmlFilePath);
-                    if (!string.IsNullOrEmpty(strdecriptedxml))
+                    string strDecryptedXml = objFileProtection.DecryptXMLFile(p_ReaderXmlFilePath);
+                    if (!string.IsNullOrEmpty(strDecryptedXml))
                     {
                         doc = new XmlDocument();
                         // A null resolver stops the parser from fetching external DTDs or entities
                         // named in the decrypted text.
                         doc.XmlResolver = null;
-                        doc.LoadXml(strdecriptedxml);
-                        XmlNodeList xLstLogger = doc.GetElementsByTagName(ResourceFile.READER_XML_TAG_NAME);
-                        foreach (XmlNode node in xLstLogger)
+                        doc.LoadXml(strDecryptedXml);
+                        XmlNodeList xLstReaderNodes = doc.GetElementsByTagName(ResourceFile.READER_XML_TAG_NAME);
+                        foreach (XmlNode node in xLstReaderNodes)
                         {
                             if (node != null)
                             {
@@ -226,11 +226,11 @@ namespace WizardBaseUIComponent.Model
         /// <summary>
         /// The value is passed through unchanged; this class neither checks nor clamps its range.
         /// </summary>
-        private void p_objReader_eGetPercentage(int p_iPercentatge)
+        private void p_objReader_eGetPercentage(int p_iPercentage)
         {
             if (eveUpdatePercentage != null)
             {
-                eveUpdatePercentage(p_iPercentatge);
+                eveUpdatePercentage(p_iPercentage);
             }
         }
 
@@ -413,7 +413,7 @@ namespace WizardBaseUIComponent.Model
             {
                 if (m_Reader2Obj != null)
                 {
-                    // After this, every other action is a silent no-op until IntializeReader
+                    // After this, every other action is a silent no-op until InitializeReader
                     // succeeds again.
                     m_Reader2Obj = null;
                 }

@@ -33,7 +33,7 @@ namespace WizardBaseUIComponent.Model
         }
         #endregion Constructor
 
-        #region Loade Writer
+        #region Load Writer
         /// <summary>
         /// Returns true only when a writer was created; any exception is logged and reported as
         /// false, and m_WriterObj then keeps whatever CreateWriter returned, which may be null.
@@ -175,27 +175,27 @@ namespace WizardBaseUIComponent.Model
                 if (File.Exists(strWriterXMLFile))
                 {
                     fpWriter = new FileProtection();
-                    string objWriterXMLFile = fpWriter.DecryptXMLFile(strWriterXMLFile);
+                    string strWriterXML = fpWriter.DecryptXMLFile(strWriterXMLFile);
 
-                    if (!string.IsNullOrEmpty(objWriterXMLFile))
+                    if (!string.IsNullOrEmpty(strWriterXML))
                     {
                         xwWriter = new XmlDocument();
-                        xwWriter.LoadXml(objWriterXMLFile);
+                        xwWriter.LoadXml(strWriterXML);
 
                         xnlWriter = xwWriter.GetElementsByTagName(ResourceFile.WRITER_XML_TAG_NAME);
 
-                        foreach (XmlNode xnRdr in xnlWriter)
+                        foreach (XmlNode xnWriter in xnlWriter)
                         {
                             // Elements missing the name, dll or class name attribute are skipped
                             // instead of failing the lookup.
-                            if (xnRdr != null && xnRdr.Name.ToLower() == ResourceFile.WRITER_XML_TAG_NAME.ToLower() &&
-                                xnRdr.Attributes[RdrWriXMlAttributes.Name] != null &&
-                                xnRdr.Attributes[RdrWriXMlAttributes.Dll] != null &&
-                                xnRdr.Attributes[RdrWriXMlAttributes.ClassName] != null &&
-                                xnRdr.Attributes[RdrWriXMlAttributes.Name].Value.ToLower() == p_WriterName.ToLower())
+                            if (xnWriter != null && xnWriter.Name.ToLower() == ResourceFile.WRITER_XML_TAG_NAME.ToLower() &&
+                                xnWriter.Attributes[RdrWriXMlAttributes.Name] != null &&
+                                xnWriter.Attributes[RdrWriXMlAttributes.Dll] != null &&
+                                xnWriter.Attributes[RdrWriXMlAttributes.ClassName] != null &&
+                                xnWriter.Attributes[RdrWriXMlAttributes.Name].Value.ToLower() == p_WriterName.ToLower())
                             {
-                                p_FactoryClassName = xnRdr.Attributes[RdrWriXMlAttributes.ClassName].Value;
-                                p_DllName = xnRdr.Attributes[RdrWriXMlAttributes.Dll].Value;
+                                p_FactoryClassName = xnWriter.Attributes[RdrWriXMlAttributes.ClassName].Value;
+                                p_DllName = xnWriter.Attributes[RdrWriXMlAttributes.Dll].Value;
                                 break;
                             }
                         }
@@ -228,41 +228,41 @@ namespace WizardBaseUIComponent.Model
                 if (File.Exists(strWriterXMLFile))
                 {
                     fpWriter = new FileProtection();
-                    string objWriterXMLFile = fpWriter.DecryptXMLFile(strWriterXMLFile);
+                    string strWriterXML = fpWriter.DecryptXMLFile(strWriterXMLFile);
 
-                    if (!string.IsNullOrEmpty(objWriterXMLFile))
+                    if (!string.IsNullOrEmpty(strWriterXML))
                     {
                         xwWriter = new XmlDocument();
-                        xwWriter.LoadXml(objWriterXMLFile);
+                        xwWriter.LoadXml(strWriterXML);
 
                         xnlWriter = xwWriter.GetElementsByTagName(ResourceFile.WRITER_XML_TAG_NAME);
 
-                        foreach (XmlNode xnRdr in xnlWriter)
+                        foreach (XmlNode xnWriter in xnlWriter)
                         {
-                            if (xnRdr != null && xnRdr.Name.ToLower() == ResourceFile.WRITER_XML_TAG_NAME.ToLower() &&
-                                xnRdr.Attributes[RdrWriXMlAttributes.Name] != null &&
-                                xnRdr.Attributes[RdrWriXMlAttributes.Dll] != null &&
-                                xnRdr.Attributes[RdrWriXMlAttributes.ClassName] != null)
+                            if (xnWriter != null && xnWriter.Name.ToLower() == ResourceFile.WRITER_XML_TAG_NAME.ToLower() &&
+                                xnWriter.Attributes[RdrWriXMlAttributes.Name] != null &&
+                                xnWriter.Attributes[RdrWriXMlAttributes.Dll] != null &&
+                                xnWriter.Attributes[RdrWriXMlAttributes.ClassName] != null)
                             {
                                 if (!string.IsNullOrEmpty(p_Version))
                                 {
                                     // An element without a version attribute never matches a
                                     // given version, and the lookup goes on to the next one.
-                                    if (xnRdr.Attributes[RdrWriXMlAttributes.Name].Value.ToLower() == p_WriterName.ToLower() &&
-                                        xnRdr.Attributes[RdrWriXMlAttributes.Version] != null &&
-                                        xnRdr.Attributes[RdrWriXMlAttributes.Version].Value.ToLower() == p_Version.ToLower())
+                                    if (xnWriter.Attributes[RdrWriXMlAttributes.Name].Value.ToLower() == p_WriterName.ToLower() &&
+                                        xnWriter.Attributes[RdrWriXMlAttributes.Version] != null &&
+                                        xnWriter.Attributes[RdrWriXMlAttributes.Version].Value.ToLower() == p_Version.ToLower())
                                     {
-                                        p_FactoryClassName = xnRdr.Attributes[RdrWriXMlAttributes.ClassName].Value;
-                                        p_DllName = xnRdr.Attributes[RdrWriXMlAttributes.Dll].Value;
+                                        p_FactoryClassName = xnWriter.Attributes[RdrWriXMlAttributes.ClassName].Value;
+                                        p_DllName = xnWriter.Attributes[RdrWriXMlAttributes.Dll].Value;
                                         break;
                                     }
                                 }
                                 else
                                 {
-                                    if (xnRdr.Attributes[RdrWriXMlAttributes.Name].Value.ToLower() == p_WriterName.ToLower())
+                                    if (xnWriter.Attributes[RdrWriXMlAttributes.Name].Value.ToLower() == p_WriterName.ToLower())
                                     {
-                                        p_FactoryClassName = xnRdr.Attributes[RdrWriXMlAttributes.ClassName].Value;
-                                        p_DllName = xnRdr.Attributes[RdrWriXMlAttributes.Dll].Value;
+                                        p_FactoryClassName = xnWriter.Attributes[RdrWriXMlAttributes.ClassName].Value;
+                                        p_DllName = xnWriter.Attributes[RdrWriXMlAttributes.Dll].Value;
                                         break;
                                     }
                                 }
@@ -298,6 +298,6 @@ namespace WizardBaseUIComponent.Model
                 m_objLogFile.Error("Stack Trace : " + ex.StackTrace);
             }
         }
-        #endregion Loade Writer
+        #endregion Load Writer
     }
 }

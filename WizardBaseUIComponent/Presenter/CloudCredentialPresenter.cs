@@ -51,8 +51,7 @@ namespace WizardBaseUIComponent.Presenter
         internal List<IUserManagement.User> getUserInfoList(string p_strAdminID)
         {
             createUserManagementInstance();
-            List<IUserManagement.User>  userlist= m_ObjUserMangReader.getUserInfoList(p_strAdminID);
-            return userlist;
+            return m_ObjUserMangReader.getUserInfoList(p_strAdminID);
         }
 
 
@@ -62,9 +61,9 @@ namespace WizardBaseUIComponent.Presenter
         /// </summary>
         internal DataTable CreateDataTable()
         {
-            m_objViewDTO.m_objCloudCredentialDTODTO.GridData = new DataTable();
-            m_objViewDTO.m_objCloudCredentialDTODTO.GridData.Columns.Add("CheckState", typeof(bool));
-            return m_objViewDTO.m_objCloudCredentialDTODTO.GridData;
+            m_objViewDTO.m_objCloudCredentialDTO.GridData = new DataTable();
+            m_objViewDTO.m_objCloudCredentialDTO.GridData.Columns.Add("CheckState", typeof(bool));
+            return m_objViewDTO.m_objCloudCredentialDTO.GridData;
         }
         
 
@@ -78,11 +77,11 @@ namespace WizardBaseUIComponent.Presenter
                 object[] objArr = new object[1];
                 objUserManagementParams = new CreateUserManagementParams();
                 objArr[0] = objUserManagementParams;
-                m_ObjUserMangReader.IntializeReader(objArr, Common.ReaderType.ToString());
+                m_ObjUserMangReader.InitializeReader(objArr, Common.ReaderType.ToString());
             }
             catch (Exception ex)
             {
-                m_objLogFile.Error(CLASS_NAME + " -> btn_Login_Click : " + ex.Message);
+                m_objLogFile.Error(CLASS_NAME + " -> createUserManagementInstance : " + ex.Message);
                 m_objLogFile.Error("Stack Trace : " + ex.StackTrace);
             }
         }
@@ -106,7 +105,7 @@ namespace WizardBaseUIComponent.Presenter
                 {
                     // The header check runs for every column, but it tests the whole header each
                     // time, so the result is the same on every pass.
-                    if ((ColumnHeader.Length == 2) && ColumnHeader[0].Trim().Equals(Common.CSVFirstColmnName) && ColumnHeader[1].Trim().Equals(Common.CSVSecColmnName))
+                    if ((ColumnHeader.Length == 2) && ColumnHeader[0].Trim().Equals(Common.CSVFirstColumnName) && ColumnHeader[1].Trim().Equals(Common.CSVSecondColumnName))
                     {
                         tbl.Columns.Add(ColumnHeader[i].Trim());
                     }
@@ -176,7 +175,7 @@ namespace WizardBaseUIComponent.Presenter
     {
         public bool Equals(DataRow t1, DataRow t2)
         {
-            return t1.Field<string>(WizardBaseUIComponent.Classes.Common.CSVFirstColmnName) == t2.Field<string>(WizardBaseUIComponent.Classes.Common.CSVFirstColmnName);
+            return t1.Field<string>(WizardBaseUIComponent.Classes.Common.CSVFirstColumnName) == t2.Field<string>(WizardBaseUIComponent.Classes.Common.CSVFirstColumnName);
         }
 
         /// <summary>

@@ -190,23 +190,23 @@ namespace WizardBaseUIComponent.Presenter
         private double GetFreeSpace(string p_strDestPath)
         {
             string METHOD_NAME = "GetFreeSpace";
-            double p_dblFreespace = 0;
-            double actualfreespacecopies = 0;
+            double dblFreeSpace = 0;
+            double dblFreeSpaceInKb = 0;
 
             try
             {
 
                 DriveInfo objDrive = new DriveInfo(Path.GetPathRoot(p_strDestPath));
-                p_dblFreespace = objDrive.TotalFreeSpace;
+                dblFreeSpace = objDrive.TotalFreeSpace;
 
-                actualfreespacecopies = (p_dblFreespace / 1024);
+                dblFreeSpaceInKb = (dblFreeSpace / 1024);
             }
             catch (Exception ex)
             {
                 m_objLogFile.Error(CLASS_NAME + " -> " + METHOD_NAME + " : " + ex.Message);
                 m_objLogFile.Error("Stack Trace : " + ex.StackTrace);
             }
-            return actualfreespacecopies;
+            return dblFreeSpaceInKb;
         }
 
         public void RemoveFile()

@@ -443,9 +443,9 @@ namespace WizardBaseUIComponent.Presenter
             string strTime = "";
             try
             {
-                long iMinutes = Convert.ToInt64(p_Seconds / 60); // Minutes
-                long iHours = Convert.ToInt64(iMinutes / 60); // Hours
-                long iSeconds = Convert.ToInt64(p_Seconds % 60); // Seconds
+                long iMinutes = p_Seconds / 60; // Minutes
+                long iHours = iMinutes / 60; // Hours
+                long iSeconds = p_Seconds % 60; // Seconds
                 // The minutes are reduced only after the hours have been taken from the full
                 // minute count, so 3725 seconds gives 62 minutes, which becomes 1 hour and 2
                 // minutes.

@@ -88,21 +88,21 @@ namespace WizardBaseUIComponent.View
                 SysUtil.ShowAlert(Common.ProductName, ResourceFile.MSG_INVALID_ADMINID, Choice.OK, IconType.Warning);
                 throw new Exception(ResourceFile.MSG_INVALID_ADMINID);
             }
-            m_objViewDTO.m_objCloudCredentialDTODTO.AdminName = p_strAdminID;
+            m_objViewDTO.m_objCloudCredentialDTO.AdminName = p_strAdminID;
         }
 
         /// <summary>
         /// This function to validate already fetched password
         /// </summary>
-        /// <param name="p_strPassward">Password</param>
-        private void validateAdminPWD(string p_strPassward)
+        /// <param name="p_strPassword">Password</param>
+        private void validateAdminPWD(string p_strPassword)
         {
-            if (string.IsNullOrEmpty(p_strPassward))
+            if (string.IsNullOrEmpty(p_strPassword))
             {
                 SysUtil.ShowAlert(Common.ProductName, ResourceFile.MSG_INVALID_PASSWORD, Choice.OK, IconType.Warning);
                 throw new Exception(ResourceFile.MSG_INVALID_PASSWORD);
             }
-            m_objViewDTO.m_objCloudCredentialDTODTO.AdminPass = p_strPassward;
+            m_objViewDTO.m_objCloudCredentialDTO.AdminPass = p_strPassword;
         }
 
         /// <summary>
@@ -140,9 +140,9 @@ namespace WizardBaseUIComponent.View
                     m_DataTable = dataTable;
                     if (dataTable != null && dataTable.Rows.Count > 0)
                     {
-                        int beforeDuplocateCountOfItems = dataTable.Rows.Count;
+                        int beforeDuplicateCountOfItems = dataTable.Rows.Count;
                         dataTable = dataTable.AsEnumerable().Distinct(new Presenter.DataRowComparer()).CopyToDataTable();
-                        if (beforeDuplocateCountOfItems > dataTable.Rows.Count)
+                        if (beforeDuplicateCountOfItems > dataTable.Rows.Count)
                         {
                             SysUtil.ShowAlert(Common.ProductName, ResourceFile.CLOUD_CREDENTIAL_REMOVE_DUPLICATEITEMS_CSV_MSG, Choice.OK, IconType.Warning);
                         }
@@ -208,8 +208,8 @@ namespace WizardBaseUIComponent.View
         /// <param name="p_strPwd">Google drive password</param>
         private static void Credentialobj_OnSuccessFullLogin(string p_strUserID, string p_strPwd)
         {
-            m_objViewDTO.m_objCloudCredentialDTODTO.AdminName = p_strUserID;
-            m_objViewDTO.m_objCloudCredentialDTODTO.AdminPass = p_strPwd;
+            m_objViewDTO.m_objCloudCredentialDTO.AdminName = p_strUserID;
+            m_objViewDTO.m_objCloudCredentialDTO.AdminPass = p_strPwd;
             m_IsLoginSucc = true;
             m_IsCancelLogin = false;
         }
@@ -225,7 +225,7 @@ namespace WizardBaseUIComponent.View
         {
             string l_strAdminID = string.Empty;
             string l_strAdminPassword = string.Empty;
-            List<User> l_F3FUserList = null;
+            List<User> l_UserList = null;
             try
             {
                 l_strAdminID = txt_AdminID.Text;
@@ -239,8 +239,8 @@ namespace WizardBaseUIComponent.View
                     //Get F3F User Info List 
                     if(m_IsUserAutoFetch)
                     {
-                        l_F3FUserList = m_objCloudCredentialPresenter.getUserInfoList(l_strAdminID);
-                        displayUserListIntoGridView(l_F3FUserList);
+                        l_UserList = m_objCloudCredentialPresenter.getUserInfoList(l_strAdminID);
+                        displayUserListIntoGridView(l_UserList);
                     }
 
                     SysUtil.ShowAlert(Common.ProductName, ResourceFile.MSG_LOGIN_SCUCCESS, Choice.OK, IconType.Warning);
@@ -266,18 +266,18 @@ namespace WizardBaseUIComponent.View
         {
             if (dgv_InputCredentials.Rows.Count > 0)
             {
-                m_objViewDTO.m_objCloudCredentialDTODTO.GridData = new System.Data.DataTable();
-                m_objViewDTO.m_objCloudCredentialDTODTO.GridData.Columns.Add(Common.CSVFirstColmnName);
-                m_objViewDTO.m_objCloudCredentialDTODTO.GridData.Columns.Add(Common.CSVSecColmnName);
+                m_objViewDTO.m_objCloudCredentialDTO.GridData = new System.Data.DataTable();
+                m_objViewDTO.m_objCloudCredentialDTO.GridData.Columns.Add(Common.CSVFirstColumnName);
+                m_objViewDTO.m_objCloudCredentialDTO.GridData.Columns.Add(Common.CSVSecondColumnName);
                 foreach (DataGridViewRow row in dgv_InputCredentials.Rows)
                 {
                     if (row.Cells[0].Value != null && row.Cells[0].Value.Equals(true))
                     {
-                        m_objViewDTO.m_objCloudCredentialDTODTO.GridData.Rows.Add(new object[] { row.Cells[1].Value, row.Cells[2].Value });
+                        m_objViewDTO.m_objCloudCredentialDTO.GridData.Rows.Add(new object[] { row.Cells[1].Value, row.Cells[2].Value });
                     }
                 }
 
-                if (m_objViewDTO.m_objCloudCredentialDTODTO.GridData.Rows.Count == 0)
+                if (m_objViewDTO.m_objCloudCredentialDTO.GridData.Rows.Count == 0)
                 {
                     SysUtil.ShowAlert(Common.ProductName, "Please select atleast one user account for exporting.", Choice.OK, IconType.Warning);
                     return;
@@ -320,7 +320,7 @@ namespace WizardBaseUIComponent.View
             saveCSVFiledlg.CreatePrompt = true;
             if(DialogResult.OK.Equals( saveCSVFiledlg.ShowDialog()))
             {
-                m_objViewDTO.m_objCloudCredentialDTODTO.UserlistCSVPath = saveCSVFiledlg.FileName;
+                m_objViewDTO.m_objCloudCredentialDTO.UserlistCSVPath = saveCSVFiledlg.FileName;
             }
         }
 
@@ -349,8 +349,8 @@ namespace WizardBaseUIComponent.View
             dgv_InputCredentials.Controls.Add(checkboxHeader);
 
             m_DataTable = new DataTable();
-            m_DataTable.Columns.Add(Common.CSVFirstColmnName);
-            m_DataTable.Columns.Add(Common.CSVSecColmnName);
+            m_DataTable.Columns.Add(Common.CSVFirstColumnName);
+            m_DataTable.Columns.Add(Common.CSVSecondColumnName);
             dgv_InputCredentials.DataSource = m_DataTable;
 
             dgv_InputCredentials.Columns[1].ReadOnly = true;
@@ -398,7 +398,7 @@ namespace WizardBaseUIComponent.View
                 {
                     checkboxHeader.Enabled = true;
                     txt_CSVFile.Text = dialog.FileName;
-                    m_objViewDTO.m_objCloudCredentialDTODTO.UserlistCSVPath = txt_CSVFile.Text;
+                    m_objViewDTO.m_objCloudCredentialDTO.UserlistCSVPath = txt_CSVFile.Text;
                     loadCSVDataInGridView(txt_CSVFile.Text);
                     checkboxHeader.Checked = false;
                 }

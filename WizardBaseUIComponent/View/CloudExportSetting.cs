@@ -371,16 +371,16 @@ namespace WizardBaseUIComponent.View
             m_objViewDTO.m_objCloudExportSettingDTO.AdminName = p_strAdminID;
         }
 
-        private void validateAdminPWD(string p_strPassward)
+        private void validateAdminPWD(string p_strPassword)
         {
-            if (string.IsNullOrEmpty(p_strPassward))
+            if (string.IsNullOrEmpty(p_strPassword))
             {
                 SysUtil.ShowAlert(Common.ProductName, ResourceFile.MSG_INVALID_PASSWORD, Choice.OK, IconType.Error);
                 // This throws after the alert, so AdminPass is only set when the password is
                 // non-empty.
                 throw new Exception(ResourceFile.MSG_INVALID_PASSWORD);
             }
-            m_objViewDTO.m_objCloudExportSettingDTO.AdminPass = p_strPassward;
+            m_objViewDTO.m_objCloudExportSettingDTO.AdminPass = p_strPassword;
         }        
 
         #endregion

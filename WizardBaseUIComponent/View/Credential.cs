@@ -37,7 +37,7 @@ namespace WizardBaseUIComponent.View
         #region Private Variable
 
         private CredentialPresenter m_objCredentialPresenter = new CredentialPresenter();
-        private UserManagement m_UserMagmtType;
+        private UserManagement m_UserManagementType;
 
 
         #endregion
@@ -54,10 +54,10 @@ namespace WizardBaseUIComponent.View
         /// <summary>
         /// The management type is kept and handed to every authentication call made by this dialog.
         /// </summary>
-        public Credential(UserManagement p_UserMagmtType)
+        public Credential(UserManagement p_UserManagementType)
         {
             InitializeComponent();
-            m_UserMagmtType = p_UserMagmtType;
+            m_UserManagementType = p_UserManagementType;
         }
 
         #endregion
@@ -89,11 +89,11 @@ namespace WizardBaseUIComponent.View
         /// <summary>
         /// Validate Password.
         /// </summary>
-        /// <param name="p_strPassward">String parameter password.</param>
-        private void validateAdminPWD(string p_strPassward)
+        /// <param name="p_strPassword">String parameter password.</param>
+        private void validateAdminPWD(string p_strPassword)
         {
             // Null and empty are both rejected; whitespace-only text passes.
-            if (string.IsNullOrEmpty(p_strPassward))
+            if (string.IsNullOrEmpty(p_strPassword))
             {
                 SysUtil.ShowAlert(Common.ProductName, ResourceFile.MSG_INVALID_PASSWORD,
                     Choice.OK, IconType.Warning);
@@ -126,7 +126,7 @@ namespace WizardBaseUIComponent.View
 
                     // A true result only means the check ran; the account and scope flags must
                     // still both be true before success is raised.
-                    if (m_objCredentialPresenter.AuthenticateUserCredentials(m_UserMagmtType, txt_AdminID.Text, ref IsAccountValid, ref IsScopeValid))
+                    if (m_objCredentialPresenter.AuthenticateUserCredentials(m_UserManagementType, txt_AdminID.Text, ref IsAccountValid, ref IsScopeValid))
                     {
                         if (IsAccountValid == false)
                         {
@@ -227,13 +227,12 @@ namespace WizardBaseUIComponent.View
                 }
                 else if (lbl_Header.Text.Equals(Common.OneDriveHeaderText))
                 {
-                    string GetLnkOfToolToBrowser = @"http://support.example/one-drive/how-to-apply-impersonation.html";
-                    System.Diagnostics.Process.Start(GetLnkOfToolToBrowser);
+                    System.Diagnostics.Process.Start(@"http://support.example/one-drive/how-to-apply-impersonation.html");
                 }
             }
             catch (Exception ex)
             {
-                m_objLogFile.Error(CLASS_NAME + "->toolStripBtnHelp_Click(): ", ex);
+                m_objLogFile.Error(CLASS_NAME + "->linkLabel1_LinkClicked(): ", ex);
             }
         }
         #endregion

@@ -21,7 +21,7 @@ namespace WizardBaseUIComponent.View
         #region Delegates and Events
         public delegate void AddExportStepImage();
         public event AddExportStepImage eAddExportStepImage;
-        public event AddExportStepImage eAddFirstStepIamge;
+        public event AddExportStepImage eAddFirstStepImage;
         #endregion
 
         #region Member Variable
@@ -152,9 +152,9 @@ namespace WizardBaseUIComponent.View
             try
             {
                 ShowFirstStep();
-                if (eAddFirstStepIamge != null)
+                if (eAddFirstStepImage != null)
                 {
-                    eAddFirstStepIamge();
+                    eAddFirstStepImage();
                 }
             }
             catch (Exception ex)
