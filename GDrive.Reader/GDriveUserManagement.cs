@@ -132,7 +132,7 @@ namespace GDrive.Reader
                 }
                 catch(Exception sEX)
                 {
-                    CommonClass.ObjLogger.LogError(CLASS_NAME, " AuthenticateServiceAccount ", (Exception)sEX);
+                    CommonClass.ObjLogger.LogError(CLASS_NAME, " AuthenticateServiceAccount ", sEX);
                     retService = null;
                 }
                 
@@ -186,7 +186,7 @@ namespace GDrive.Reader
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-         internal bool AuthenticateAdminUser(string p_Emailid, ref bool p_IsSourceUser, ref bool p_IsSameUser, ref bool p_isSocpes, string p_strClientID, string p_strSecretKey, string p_TokenPath, byte[] P12KeyString, string P12Password, string SERVICE_CLIENT_ID)
+         internal bool AuthenticateAdminUser(string p_Emailid, ref bool p_IsSourceUser, ref bool p_IsSameUser, ref bool p_IsScopeDefined, string p_strClientID, string p_strSecretKey, string p_TokenPath, byte[] P12KeyString, string P12Password, string SERVICE_CLIENT_ID)
          {
             bool bResult = false;
             UserCredential gCrd=null;
@@ -210,7 +210,7 @@ namespace GDrive.Reader
                 {
                     bResult = false;
                     p_IsSameUser = true; //Because here , we are giving first Priority to user crdentials. if its fails then only we need to give Service Account User.
-                    p_isSocpes = true; //Because Here , We need Not to give or compute Remaining scope as in this case there is no OAuth Credentials Exists And 
+                    p_IsScopeDefined = true; //Because Here , We need Not to give or compute Remaining scope as in this case there is no OAuth Credentials Exists And 
                    return bResult;
                 }
 
@@ -221,8 +221,7 @@ namespace GDrive.Reader
                 if(gCrd != null && gCrd.RefreshTokenAsync(CancellationToken.None).Result == true)
                 {
                     
-                    DriveService test2 = new DriveService();
-                    test2 = new DriveService(new BaseClientService.Initializer()
+                    DriveService objUserDriveService = new DriveService(new BaseClientService.Initializer()
                     {
                         HttpClientInitializer = gCrd,
                         ApplicationName = "",
@@ -230,9 +229,9 @@ namespace GDrive.Reader
                     // The token can belong to a different account than the one requested, because
                     // consent was given in the browser. In that case the cached token is thrown
                     // away so the next attempt signs in again.
-                    if (!string.Equals(p_Emailid, test2.About.Get().Execute().User.EmailAddress, StringComparison.OrdinalIgnoreCase))
+                    if (!string.Equals(p_Emailid, objUserDriveService.About.Get().Execute().User.EmailAddress, StringComparison.OrdinalIgnoreCase))
                     {
-                        p_isSocpes = true; // Target user Have authtenticated 
+                        p_IsScopeDefined = true; // Target user Have authtenticated 
                         p_IsSameUser = false;
                         if (Directory.Exists(p_TokenPath))
                         {
@@ -280,7 +279,7 @@ namespace GDrive.Reader
 
                         var request = service.Files.Get("root");
                         request.Execute();
-                        p_isSocpes = true; // Target user Have authenticated with Service Account
+                        p_IsScopeDefined = true; // Target user Have authenticated with Service Account
                     }
                     catch (System.Exception ex2)
                     {
@@ -289,7 +288,7 @@ namespace GDrive.Reader
                         // refresh succeeded.
                         p_IsSameUser = true;
                         bResult = true;
-                        p_isSocpes = false; //Thats why we are defining existing admin as Scope in the following lines
+                        p_IsScopeDefined = false; //Thats why we are defining existing admin as Scope in the following lines
                     }
                 }
                 

@@ -245,8 +245,7 @@ namespace OneDrive_Writer
                 //Add the token in Authorization header
                 request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
                 response = await httpClient.SendAsync(request);
-                var content1 = await response.Content.ReadAsStringAsync();
-                return content1;
+                return await response.Content.ReadAsStringAsync();
             }
             catch (Exception ex)
             {

@@ -10,9 +10,7 @@ namespace OneDrive_Writer
         /// </summary>
         public override IUserManagement.IUserManagement CreateInstance(CreateUserManagementParams p_objCreateParams)
         {
-            OneDriveUserManagement OObjUserMgmt = new OneDriveUserManagement(); 
-
-            return OObjUserMgmt;
+            return new OneDriveUserManagement();
         }
     }
 }

@@ -236,14 +236,14 @@ namespace OneDrive_Writer
             return isSuccess;
         }
 
-        bool ImailBoxWriter2.Serialize(string p_SerialziePath)
+        bool ImailBoxWriter2.Serialize(string p_SerializePath)
         {
             string METHOD_NAME = "Serialize";
             bool isSuccess = false;
             try
             {
                 BinaryFormatter b = new BinaryFormatter();
-                using (FileStream s = System.IO.File.Open(p_SerialziePath, FileMode.OpenOrCreate))
+                using (FileStream s = System.IO.File.Open(p_SerializePath, FileMode.OpenOrCreate))
                 {
                     b.Serialize(s, this.WriterID);
 
@@ -781,13 +781,13 @@ namespace OneDrive_Writer
                     var chunkRequests = chunkedUploadProvider.GetUploadChunkRequests();
                     // For any exceptions
 					
-                    var btData2 = new byte[itemsInChunk];
+                    var chunkBuffer = new byte[itemsInChunk];
                     var batchExceptions = new List<Exception>();
 
                     DriveItem uploadedFile = null;
                     foreach (var chnkReq in chunkRequests)
                     {
-                        var result = await chunkedUploadProvider.GetChunkRequestResponseAsync(chnkReq, btData2, batchExceptions /* this is a reference, stores exceptions */);
+                        var result = await chunkedUploadProvider.GetChunkRequestResponseAsync(chnkReq, chunkBuffer, batchExceptions /* this is a reference, stores exceptions */);
                         if (result.UploadSucceeded)
                         {
                             uploadedFile = result.ItemResponse;

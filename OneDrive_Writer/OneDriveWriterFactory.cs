@@ -13,7 +13,7 @@ namespace OneDrive_Writer
         {
  
             IMailboxWriter obj = null;
-            string alw = "CreateInstance";
+            string strMethodName = "CreateInstance";
             try
             {
                 obj = new OneDriveWriter(p_objCreateParam);
@@ -23,7 +23,7 @@ namespace OneDrive_Writer
             {
                 // Any exception from the constructor is logged and swallowed, so this method
                 // returns null on failure. Callers must check the result for null.
-                LogClass.Instance.m_ExceptionLogger.LogError(nameof(OneDriveWriterFactory), alw, ex);
+                LogClass.Instance.m_ExceptionLogger.LogError(nameof(OneDriveWriterFactory), strMethodName, ex);
             }
 
             return obj;
