@@ -201,9 +201,9 @@ namespace GDrive.Reader
             {
                   FileDataStore fileDataStore = new FileDataStore(p_TokenPath, true);
 
-                // GetauthToken changes p_TokenPath to the per-admin folder, so the delete below
+                // GetAuthToken changes p_TokenPath to the per-admin folder, so the delete below
                 // removes only that admin's cached token.
-                gCrd = GetauthToken(p_Emailid, p_IsSourceUser, ref bResult, ref p_TokenPath, p_strClientID, p_strSecretKey);
+                gCrd = GetAuthToken(p_Emailid, p_IsSourceUser, ref bResult, ref p_TokenPath, p_strClientID, p_strSecretKey);
                 // With no OAuth token at all, the method returns false, but the flags still say
                 // same user and scope known, so the caller can carry on.
                 if (gCrd == null || bResult == false)
@@ -383,7 +383,7 @@ namespace GDrive.Reader
                 bool IsSameUser = false;
                 bool IsScopeDefined = false;
 
-                // false selects the DSTAD token subfolder in GetauthToken.
+                // false selects the DSTAD token subfolder in GetAuthToken.
                 bool IsSourceUser = false;
 
                 bSuccess = AuthenticateAdminUser(AdminID, ref IsSourceUser, ref IsSameUser, ref IsScopeDefined, clientID, strSecretKey, TokenPath, p12KeyData, p12Pwd, l_ServiceAccountEmail);
@@ -398,7 +398,7 @@ namespace GDrive.Reader
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal UserCredential GetauthToken(string p_AdminID, bool p_IsSourceUser, ref bool p_Result, ref string p_TokenPath, string p_strclientID, string p_strClientSecret)
+        internal UserCredential GetAuthToken(string p_AdminID, bool p_IsSourceUser, ref bool p_Result, ref string p_TokenPath, string p_strclientID, string p_strClientSecret)
         {
             UserCredential gCrd = null;
             try
@@ -434,7 +434,7 @@ namespace GDrive.Reader
             }
             catch (System.Exception ex)
             {
-                CommonClass.ObjLogger.LogError(CLASS_NAME, "GetauthToken", ex);
+                CommonClass.ObjLogger.LogError(CLASS_NAME, "GetAuthToken", ex);
             }
             return gCrd;
         }

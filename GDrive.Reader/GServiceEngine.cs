@@ -22,7 +22,7 @@ namespace GDrive.Reader
 {
    internal class GServiceEngine
    {
-       internal DataTable m_UserCredentaiTable;
+       internal DataTable m_UserCredentialTable;
        internal string m_AppName;
        internal string m_ClientID;
        internal string m_ClientSecret;
@@ -37,15 +37,15 @@ namespace GDrive.Reader
        [MethodImplAttribute(MethodImplOptions.NoInlining)]
        internal GServiceEngine()
        {
-           this.m_UserCredentaiTable = new DataTable();
-           this.m_UserCredentaiTable.Columns.Add("UserId", typeof(string));
-           this.m_UserCredentaiTable.Columns.Add("TokenPath", typeof(string));
+           this.m_UserCredentialTable = new DataTable();
+           this.m_UserCredentialTable.Columns.Add("UserId", typeof(string));
+           this.m_UserCredentialTable.Columns.Add("TokenPath", typeof(string));
            // Holds either a UserCredential or a ServiceAccountCredential, depending on which
            // sign-in path added the row.
-           this.m_UserCredentaiTable.Columns.Add("UserCredentail", typeof(object));
+           this.m_UserCredentialTable.Columns.Add("UserCredentail", typeof(object));
            // UserId is the primary key, so Rows.Find works by user and a duplicate add throws;
            // writers check Find first to avoid that.
-           this.m_UserCredentaiTable.PrimaryKey = new DataColumn[] { m_UserCredentaiTable.Columns[0] };
+           this.m_UserCredentialTable.PrimaryKey = new DataColumn[] { m_UserCredentialTable.Columns[0] };
        }
 
        [MethodImplAttribute(MethodImplOptions.NoInlining)]
@@ -69,7 +69,7 @@ namespace GDrive.Reader
                    // Only rows added by AuthenticateServiceAccount hold a
                    // ServiceAccountCredential. An unknown user or a UserCredential row throws here
                    // and is only logged, leaving p_DriveService unchanged.
-                   var credential = (ServiceAccountCredential)m_UserCredentaiTable.Rows.Find(p_UserId)[2];
+                   var credential = (ServiceAccountCredential)m_UserCredentialTable.Rows.Find(p_UserId)[2];
                    m_DriveService = new DriveService(new BaseClientService.Initializer
                    {
                        ApplicationName = m_AppName,
@@ -128,7 +128,7 @@ namespace GDrive.Reader
                        // from AuthenticateServiceAccount makes this cast throw, and a missing user
                        // makes Find return null, so indexing throws. Both end in the general catch
                        // with no retry.
-                       m_UserCredemtial = (UserCredential)m_UserCredentaiTable.Rows.Find(p_Userid)[2];
+                       m_UserCredemtial = (UserCredential)m_UserCredentialTable.Rows.Find(p_Userid)[2];
                        // Blocking on the refresh while holding m_LockObject means every other
                        // lookup waits for this network call; a failed refresh surfaces as an
                        // AggregateException and goes to the retry path.
@@ -220,13 +220,13 @@ namespace GDrive.Reader
                   
                    // A second sign-in for the same user keeps the first cached credential; the new
                    // one is only written to the file store.
-                   if(m_UserCredentaiTable.Rows.Find(p_userID) == null)
+                   if(m_UserCredentialTable.Rows.Find(p_userID) == null)
                    {
-                       newRow = m_UserCredentaiTable.NewRow();
+                       newRow = m_UserCredentialTable.NewRow();
                        newRow["UserId"] = p_userID;
                        newRow["TokenPath"] = m_tokenPath;
                        newRow["UserCredentail"] = credential;
-                       m_UserCredentaiTable.Rows.Add(newRow);
+                       m_UserCredentialTable.Rows.Add(newRow);
                    }
                }
            }
@@ -293,15 +293,15 @@ namespace GDrive.Reader
                {
                    // The first successful sign-in for a user wins; later calls never replace a
                    // cached credential, even if the key or scopes changed.
-                   if (m_UserCredentaiTable.Rows.Find(p_UserID) == null && m_DriveService != null)
+                   if (m_UserCredentialTable.Rows.Find(p_UserID) == null && m_DriveService != null)
                    {
-                       DataRow addRow = m_UserCredentaiTable.NewRow();
+                       DataRow addRow = m_UserCredentialTable.NewRow();
                        addRow[0] = p_UserID;
                        // TokenPath stays empty for service-account rows because their credential
                        // comes from the certificate, not from a token store.
                        addRow[1] = null;
                        addRow[2] = m_UserCredentials;
-                       m_UserCredentaiTable.Rows.Add(addRow);
+                       m_UserCredentialTable.Rows.Add(addRow);
                    }
                }
                else
@@ -366,7 +366,7 @@ namespace GDrive.Reader
        }
 
        [MethodImplAttribute(MethodImplOptions.NoInlining)]
-       private bool IsuserExist(ServiceAccountCredential f_UserCredentials, string p_userid)
+       private bool IsUserExist(ServiceAccountCredential f_UserCredentials, string p_userid)
        {
            bool ISUser = false;
            try
@@ -385,7 +385,7 @@ namespace GDrive.Reader
            }
            catch (Exception ex)
            {
-               CommonClass.ObjLogger.LogError(ClassName, " IsuserExist ", ex);
+               CommonClass.ObjLogger.LogError(ClassName, " IsUserExist ", ex);
                ISUser = false;
            }
            return ISUser;

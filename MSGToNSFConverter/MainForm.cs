@@ -121,7 +121,7 @@ namespace MSGToNSFConverter
 
         private bool RegisterLNCOM(string p_strLotusNotesPath)
         {
-            bool blnTrue = false;
+            bool blnIsRegistered = false;
             string strApplicationPath = "";
             try
             {
@@ -159,9 +159,9 @@ namespace MSGToNSFConverter
                     proc.StartInfo.RedirectStandardOutput = true;
                     proc.Start();
                     proc.WaitForExit();
-                    blnTrue = proc.ExitCode == 0;
+                    blnIsRegistered = proc.ExitCode == 0;
                     proc.Close();
-                    m_objLogFile.Error(CLASS_NAME + "->RegisterLNCOM(): \"PrinoVexLNWriter.dll\" " + (blnTrue ? "registered successfully." : "could not be registered."));
+                    m_objLogFile.Error(CLASS_NAME + "->RegisterLNCOM(): \"PrinoVexLNWriter.dll\" " + (blnIsRegistered ? "registered successfully." : "could not be registered."));
 
 
                 }
@@ -175,7 +175,7 @@ namespace MSGToNSFConverter
                 m_objLogFile.Error(CLASS_NAME + "->RegisterLNCOM()", ex);
 
             }
-            return blnTrue;
+            return blnIsRegistered;
         }
         void MainForm_eAddExportStepImage()
         {

@@ -32,14 +32,14 @@ namespace MSGToNSFConverter
         }
         private static bool CheckIfAppRunning()
         {
-            bool blnTrue = false;
+            bool blnIsRunning = false;
             try
             {
                 string strModuleName = Process.GetCurrentProcess().ProcessName;
                 Process[] ChkProcess = Process.GetProcessesByName(strModuleName);
                 if (ChkProcess.Length > 1)
                 {
-                    blnTrue = true;
+                    blnIsRunning = true;
                 }
 
             }
@@ -47,7 +47,7 @@ namespace MSGToNSFConverter
             {
 
             }
-            return blnTrue;
+            return blnIsRunning;
         }
         private static bool IsValidLicense(string p_LicType, string p_actCode)
         {

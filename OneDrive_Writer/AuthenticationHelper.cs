@@ -25,7 +25,7 @@ namespace OneDrive_Writer
         public static DriveItem m_RootDriveItem;
 
         public static Microsoft.Identity.Client.PublicClientApplication IdentityClientApp = new PublicClientApplication(clientId);
-        public static string RefershTokenForUser = null;
+        public static string RefreshTokenForUser = null;
         public static string TokenForUser = null;
         public static DateTimeOffset Expiration;
 
@@ -173,9 +173,9 @@ namespace OneDrive_Writer
                 // Write the code to post
                 string postData = "client_id=" + System.Web.HttpUtility.UrlEncode(clientId) + "&";
                 postData += "redirect_uri=" + System.Web.HttpUtility.UrlEncode(redirectURL) + "&";
-                // RefershTokenForUser must already be set by the sign-in form or an earlier
+                // RefreshTokenForUser must already be set by the sign-in form or an earlier
                 // renewal.
-                postData += "refresh_token=" + System.Web.HttpUtility.UrlEncode(RefershTokenForUser) + "&";
+                postData += "refresh_token=" + System.Web.HttpUtility.UrlEncode(RefreshTokenForUser) + "&";
                 postData += "scope=openid%20offline_access%20https%3A%2F%2Fgraph.microsoft.com%2Ffiles.readwrite.all%20https%3A%2F%2Fgraph.microsoft.com%2FUser.ReadWrite&";
                 postData += "grant_type=" + System.Web.HttpUtility.UrlEncode("refresh_token");
 
@@ -200,7 +200,7 @@ namespace OneDrive_Writer
                             // "refresh_token" is missing, the new access token is kept with the
                             // old refresh token, and the exception is logged below.
                             TokenForUser = JObject.Parse(content)["access_token"].ToString();
-                            RefershTokenForUser = JObject.Parse(content)["refresh_token"].ToString();
+                            RefreshTokenForUser = JObject.Parse(content)["refresh_token"].ToString();
                         }
                     }
                 }
@@ -228,7 +228,7 @@ namespace OneDrive_Writer
             // Expiration is not updated here, so tokens from the form carry whatever Expiration
             // held before.
             TokenForUser = p_strAccessToken;
-            RefershTokenForUser = p_strRefreshToken;
+            RefreshTokenForUser = p_strRefreshToken;
         }
 
 
@@ -301,7 +301,7 @@ namespace OneDrive_Writer
                 user.SignOut();
             }
             // Clearing the client makes the next GetAuthenticatedClient build a new one.
-            // RefershTokenForUser and Expiration are left as they were.
+            // RefreshTokenForUser and Expiration are left as they were.
             graphClient = null;
             TokenForUser = null;
         }

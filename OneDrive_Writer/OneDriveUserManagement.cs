@@ -38,7 +38,7 @@ namespace OneDrive_Writer
                 // earlier user's session in place.
                 AuthenticationHelper.m_graphClient = null;
                 AuthenticationHelper.TokenForUser = string.Empty;
-                AuthenticationHelper.RefershTokenForUser = string.Empty;
+                AuthenticationHelper.RefreshTokenForUser = string.Empty;
                 try
                 {
                     AuthenticationHelper.m_graphClient = AuthenticationHelper.GetAuthenticatedClient(p_strUserName);
