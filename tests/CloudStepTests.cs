@@ -12,8 +12,8 @@ using Xunit;
 namespace MSGToNSFConverter.Tests
 {
     /// <summary>
-    /// Jobs 10 to 12: the wizard library's cloud steps, in its main window opened for Google Drive
-    /// as the README's example opens it. No user-management plug-in can be found here, so every
+    /// The wizard library's cloud steps, in its main window opened for Google Drive as the
+    /// README's example opens it. No user-management plug-in can be found here, so every
     /// sign-in fails.
     /// </summary>
     public class CloudStepTests

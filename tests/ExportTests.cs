@@ -10,7 +10,7 @@ using Xunit;
 namespace MSGToNSFConverter.Tests
 {
     /// <summary>
-    /// Jobs 5 to 9: the export run from the main window and its report. No reader or writer
+    /// The export run from the main window and its report. No reader or writer
     /// plug-in can be found here, so every row ends Failed.
     /// </summary>
     public class ExportTests

@@ -9,8 +9,8 @@ using Xunit;
 namespace MSGToNSFConverter.Tests
 {
     /// <summary>
-    /// Jobs 2 to 4 on the MSG source step of the main window: adding and removing source folders,
-    /// and the checks of the export settings.
+    /// The MSG source step of the main window: adding and removing source folders, and the
+    /// checks of the export settings.
     /// </summary>
     public class MsgStepTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 namespace MSGToNSFConverter.Tests
 {
     /// <summary>
-    /// Job 1: the start, and the licence arguments that decide it.
+    /// The start, and the licence arguments that decide it.
     /// </summary>
     public class StartTests
     {

@@ -26,7 +26,7 @@ namespace WizardBaseUIComponent.Classes
         }
         #endregion
 
-        #region "Variable Decalartion"
+        #region "Variable Declaration"
         private string Class_Name = "ViewManager";
         private Hashtable m_ObjHashtable;
         private CloudCredential m_objCloudCredentialView;

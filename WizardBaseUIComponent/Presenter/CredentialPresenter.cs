@@ -18,16 +18,16 @@ namespace WizardBaseUIComponent.Presenter
         }
 
         /// <summary>
-        /// Loads the plug-in for p_readerType, then signs the user in with it. Any exception gives
-        /// false, and the ref flags keep whatever values were set before the failure.
+        /// Loads the plug-in for p_UserManagementType, then signs the user in with it. Any exception
+        /// gives false, and the ref flags keep whatever values were set before the failure.
         /// </summary>
-        internal bool AuthenticateUserCredentials(WizardBaseUIComponent.Classes.UserManagement p_readerType, string p_strUserID, ref bool p_IsSameUser,ref bool p_IsScopeDefined)
+        internal bool AuthenticateUserCredentials(WizardBaseUIComponent.Classes.UserManagement p_UserManagementType, string p_strUserID, ref bool p_IsSameUser,ref bool p_IsScopeDefined)
         {
             bool blnStatus = false;
             try
             {
-                createUserManagementInstance(p_readerType);
-                blnStatus = m_ObjUserMangReader.AuthenticateUser(p_readerType, p_strUserID, ref p_IsSameUser,ref p_IsScopeDefined);
+                createUserManagementInstance(p_UserManagementType);
+                blnStatus = m_ObjUserMangReader.AuthenticateUser(p_UserManagementType, p_strUserID, ref p_IsSameUser,ref p_IsScopeDefined);
             }
             catch (System.Exception)
             {
@@ -37,7 +37,7 @@ namespace WizardBaseUIComponent.Presenter
         }
 
         #region "Private Methods"
-        private void createUserManagementInstance(WizardBaseUIComponent.Classes.UserManagement p_readerType)
+        private void createUserManagementInstance(WizardBaseUIComponent.Classes.UserManagement p_UserManagementType)
         {
             CreateUserManagementParams objUserManagementParams = null;
             try
@@ -47,7 +47,7 @@ namespace WizardBaseUIComponent.Presenter
                 objArr[0] = objUserManagementParams;
                 // The enum name is the name looked up in the encrypted settings file, so renaming
                 // an enum value breaks that lookup.
-                m_ObjUserMangReader.InitializeReader(objArr, p_readerType.ToString());
+                m_ObjUserMangReader.InitializeReader(objArr, p_UserManagementType.ToString());
             }
             catch (Exception ex)
             {
