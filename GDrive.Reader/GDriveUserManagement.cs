@@ -74,7 +74,7 @@ namespace GDrive.Reader
             }
             catch (Exception ex)
             {
-                CommonClass.ObjLogger.LogError(CLASS_NAME, " AuthenticateServiceAccount ", (Exception)ex);
+                CommonClass.ObjLogger.LogError(CLASS_NAME, " AuthenticateServiceAccount ", ex);
             }
             
             return objUserInfoList;
@@ -113,7 +113,7 @@ namespace GDrive.Reader
                     // When building the credential fails, the method still goes on with a null
                     // credential. The root test call below then fails, and the method returns
                     // null.
-                    CommonClass.ObjLogger.LogError(CLASS_NAME, " AuthenticateServiceAccount ", (Exception)credEx);
+                    CommonClass.ObjLogger.LogError(CLASS_NAME, " AuthenticateServiceAccount ", credEx);
                 }
                 try
                 {
@@ -139,7 +139,7 @@ namespace GDrive.Reader
             }
             catch (Exception ex)
             {
-                CommonClass.ObjLogger.LogError(CLASS_NAME, " AuthenticateServiceAccount ", (Exception)ex);
+                CommonClass.ObjLogger.LogError(CLASS_NAME, " AuthenticateServiceAccount ", ex);
             }
             return retService;            
         }
@@ -296,7 +296,7 @@ namespace GDrive.Reader
             }
             catch (System.Exception ex)
             {
-                CommonClass.ObjLogger.LogError(CLASS_NAME, "AuthenticateAdminUser", (Exception)ex);
+                CommonClass.ObjLogger.LogError(CLASS_NAME, "AuthenticateAdminUser", ex);
             }
             return bResult;
         }
@@ -336,7 +336,7 @@ namespace GDrive.Reader
             }
             catch (System.Exception ex)
             {
-                CommonClass.ObjLogger.LogError(CLASS_NAME, "getUserInfoList", (Exception)ex);
+                CommonClass.ObjLogger.LogError(CLASS_NAME, "getUserInfoList", ex);
             }
             return objUserInfoList;
         }
@@ -392,7 +392,7 @@ namespace GDrive.Reader
             }
             catch(Exception ex)
             {
-                CommonClass.ObjLogger.LogError(CLASS_NAME, "AuthenticateUser", (Exception)ex);
+                CommonClass.ObjLogger.LogError(CLASS_NAME, "AuthenticateUser", ex);
             }
             return bSuccess;
         }
